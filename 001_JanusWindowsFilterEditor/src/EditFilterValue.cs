@@ -1,0 +1,13 @@
+namespace Janus.Windows.FilterEditor
+{
+	/// <summary>
+	/// Selects the first or second operand of a condition, as used by two-value operators such as
+	/// Between.
+	/// </summary>
+	internal enum EditFilterValue
+		:int
+	{
+		Value1 = 0,
+		Value2 = 1,
+	}
+}
