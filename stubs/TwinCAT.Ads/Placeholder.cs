@@ -1,0 +1,1 @@
+namespace TwinCAT.Ads { }
