@@ -9,13 +9,9 @@ using System.Drawing.Imaging;
 using Janus.Windows.Common.Layouts;
 using Janus.Windows.Common.Layouts.Xml;
 using Janus.Windows.Common;
-using Janus.Windows.Common.Dialogs;
-using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.Dialogs;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.CalendarCombo;
 using Janus.Windows.FilterEditor.Design;
 using Janus.Data;
 

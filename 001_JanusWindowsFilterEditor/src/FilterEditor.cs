@@ -9,6 +9,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.Common;
 using System.Security.Permissions;
+using System.Windows.Forms.VisualStyles;
 using System;
 
 namespace Janus.Windows.FilterEditor
@@ -358,8 +359,8 @@ namespace Janus.Windows.FilterEditor
 		[Description("Specifies the color scheme used when VisualStyle of the control is Office2007.")]
 		public Office2007ColorScheme Office2007ColorScheme
 		{
-			get { return Office2007ColorSchemeConverter.FromOfficeColorScheme(OfficeColorScheme); }
-			set { OfficeColorScheme = Office2007ColorSchemeConverter.FromOffice2007ColorScheme(value); }
+			get { return FilterEditorHelper.ToOffice2007ColorScheme(OfficeColorScheme); }
+			set { OfficeColorScheme = FilterEditorHelper.ToOfficeColorScheme(value); }
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never), Obsolete]
@@ -728,7 +729,7 @@ namespace Janus.Windows.FilterEditor
                 base.Site = value;
 
                 if (DesignMode)
-                    Janus.Windows.FilterEditor.Design.DesignHelper.VerifyLicenseState();
+                    Janus.Windows.FilterEditor.Design.DesignHelper.CheckJanusDesignerExists();
 			}
 		}
 		#endregion
@@ -983,15 +984,15 @@ namespace Janus.Windows.FilterEditor
         {
             get
             {
-                return this.BuiltInTextList.Serialize();
+                return this.BuiltInTextList.LayoutData;
             }
             set
             {
                 // Comparing the serialized form skips reloading when the same data is assigned
                 // again.
-                if (this.BuiltInTextList.Serialize() != value)
+                if (this.BuiltInTextList.LayoutData != value)
                 {
-                    this.BuiltInTextList.Load(value);
+                    this.BuiltInTextList.LayoutData = value;
                     UpdateTextBoxes();
                 }
             }
@@ -1000,7 +1001,7 @@ namespace Janus.Windows.FilterEditor
         [EditorBrowsable(EditorBrowsableState.Never)]
         public bool ShouldSerializeBuiltInTextsData()
         {
-            return this.BuiltInTextList.ShouldSerialize();
+            return this.BuiltInTextList.HasAnyUserValue();
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -1013,6 +1014,14 @@ namespace Janus.Windows.FilterEditor
         internal bool isInDesignMode
         {
             get { return this.DesignMode; }
+        }
+
+        /// <summary>
+        /// True while the editor accepts edits (Enabled).
+        /// </summary>
+        internal bool IsFilterEditable
+        {
+            get { return this.Enabled; }
         }
 
         public void Reload()
@@ -1301,7 +1310,7 @@ namespace Janus.Windows.FilterEditor
             // it must be the source's root table, a direct child of it, or reachable from the root
             // through the ParentTable chain.
             return (this.table == null || this.sourceControl == null ||
-                table == this.sourceControl.RootTable || table.ParentTable == this.sourceControl.RootTable || IsValid(table.ParentTable));
+                table == this.sourceControl.RootTable || table.ParentTable == this.sourceControl.RootTable || table.ParentTable != null && IsValid(table.ParentTable));
         }
 
         /// <summary>
@@ -1360,7 +1369,7 @@ namespace Janus.Windows.FilterEditor
             // separator and the child-table submenus.
             if (sortAlphabetically)
             {
-                FilterEditorCommandSorter verticalFlowLayoutCommandSorter = new FilterEditorCommandSorter();
+                UICommandTextComparer verticalFlowLayoutCommandSorter = new UICommandTextComparer();
                 columnsCommand.Sort(verticalFlowLayoutCommandSorter);
             }
 
@@ -1402,7 +1411,7 @@ namespace Janus.Windows.FilterEditor
 
                 if (sortAlphabetically)
                 {
-                    FilterEditorCommandSorter verticalFlowLayoutCommandSorter = new FilterEditorCommandSorter();
+                    UICommandTextComparer verticalFlowLayoutCommandSorter = new UICommandTextComparer();
                     relationsCommand.Sort(verticalFlowLayoutCommandSorter);
                 }
                 foreach (UICommand relationCommand in relationsCommand)

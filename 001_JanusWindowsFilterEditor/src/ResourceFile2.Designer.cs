@@ -2,7 +2,6 @@ using System.Resources;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.Globalization;
-using Janus.Windows.FilterEditor.ResourceHelper;
 using Janus.Windows.GridEX;
 
 namespace Janus.Windows.FilterEditor

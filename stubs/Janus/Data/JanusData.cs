@@ -70,6 +70,17 @@ namespace Janus.Data
 		IJanusCondition CreateCondition();
 	}
 
+	/// <summary>
+	/// A filter condition. How a table evaluates it on a row: a condition with a Field tests the
+	/// field's value with its operator (Value1, Value2 for Between/NotBetween, Values for In/NotIn;
+	/// IsNull/IsEmpty and their negations take no value; a Value1 that is an IJanusField compares
+	/// with that field's value in the same row; text operators ignore case). A Field of a child
+	/// table matches a row when any of the row's child rows matches. The child Conditions follow
+	/// in order, each joined to the result so far by its LogicalOperator (And, Or, Xor); a
+	/// condition with no Field starts from its first child. Negation inverts the condition's whole
+	/// result, its children included, so a child with Negation set is joined as AND NOT / OR NOT /
+	/// XOR NOT.
+	/// </summary>
 	public interface IJanusCondition
 	{
 		IJanusField Field { get; set; }

@@ -8,13 +8,9 @@ using System.Drawing.Imaging;
 using Janus.Windows.Common.Layouts;
 using Janus.Windows.Common.Layouts.Xml;
 using Janus.Windows.Common;
-using Janus.Windows.Common.Dialogs;
-using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.Dialogs;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.CalendarCombo;
 using Janus.Windows.FilterEditor.Design;
 using Janus.Data;
 
@@ -25,14 +21,14 @@ namespace Janus.Windows.FilterEditor
 	/// Contract a panel in the filter editor exposes so nested condition panels can reach shared
 	/// captions, styling and row height and report added, removed or changed conditions.
 	/// </summary>
-	internal interface IFilterEditorPanel
+	internal interface IFilterConditionHost
 	{
 		FilterEditor FilterEditor { get;}
 		BuiltInTextList BuiltInTextList { get;}
 		IJanusCondition FilterCondition { get;}
 		int RowHeight { get;}
 		VisualStyleManager VisualStyleManager { get;}
-		void OnChildConditionRemoved(IPanelWithConditions fContainer);
+		void OnChildConditionRemoved(FilterConditionContainer fContainer);
 		void OnChildConditionAdded(IJanusCondition condition);
 		void InvalidateConditions();
 		void OnConditionChanged(IJanusCondition condition);

@@ -1,0 +1,83 @@
+// Stand-in for Janus.Windows.EditControls.UIButton (the real Janus libraries are not served by
+// any registry): a Windows Forms Button with a tooltip and a horizontal text alignment.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Janus.Windows.Common;
+
+namespace Janus.Windows.EditControls
+{
+	public class UIButton : Button
+	{
+		private bool showFocusRectangle = true;
+		private TextAlignment textHorizontalAlignment = TextAlignment.Center;
+		private string toolTipText;
+		private ToolTip toolTip;
+
+		/// <summary>Whether the focus rectangle is drawn when the button has the focus.</summary>
+		[DefaultValue(true)]
+		public bool ShowFocusRectangle
+		{
+			get { return showFocusRectangle; }
+			set
+			{
+				showFocusRectangle = value;
+				Invalidate();
+			}
+		}
+
+		protected override bool ShowFocusCues
+		{
+			get { return showFocusRectangle && base.ShowFocusCues; }
+		}
+
+		[DefaultValue(null)]
+		public VisualStyleManager VisualStyleManager { get; set; }
+
+		[DefaultValue(TextAlignment.Center)]
+		public TextAlignment TextHorizontalAlignment
+		{
+			get { return textHorizontalAlignment; }
+			set
+			{
+				textHorizontalAlignment = value;
+				switch (value)
+				{
+					case TextAlignment.Near:
+						TextAlign = ContentAlignment.MiddleLeft;
+						break;
+					case TextAlignment.Far:
+						TextAlign = ContentAlignment.MiddleRight;
+						break;
+					default:
+						TextAlign = ContentAlignment.MiddleCenter;
+						break;
+				}
+			}
+		}
+
+		/// <summary>The text of the tooltip shown over the button.</summary>
+		[DefaultValue(null)]
+		public string ToolTipText
+		{
+			get { return toolTipText; }
+			set
+			{
+				toolTipText = value;
+				if (toolTip == null)
+					toolTip = new ToolTip();
+				toolTip.SetToolTip(this, value);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && toolTip != null)
+			{
+				toolTip.Dispose();
+				toolTip = null;
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,135 @@
+// Stand-in for Janus.Windows.UI.Dock.UIPager (the real Janus libraries are not served by any
+// registry): a Panel that holds one child control filling it and scrolls it when the panel is
+// smaller than MinSize.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Janus.Windows.Common;
+
+namespace Janus.Windows.UI.Dock
+{
+	public enum ScrollMode { None, Horizontal, Vertical, Both, Auto }
+
+	public enum PanelInnerAreaStyle { Standard, UseFormatStyle, Window, ContainerPanel }
+
+	/// <summary>A scrolling panel for ChildControl; MinSize is the size it scrolls over.</summary>
+	public class UIPager : Panel
+	{
+		private Control childControl;
+		private Size minSize = Size.Empty;
+		private ScrollMode scrollMode = ScrollMode.Auto;
+		private int scrollStep = 1;
+		private PanelInnerAreaStyle innerAreaStyle = PanelInnerAreaStyle.Standard;
+
+		/// <summary>The control shown in the panel, docked to fill it.</summary>
+		public Control ChildControl
+		{
+			get { return childControl; }
+			set
+			{
+				if (childControl == value)
+					return;
+				if (childControl != null)
+					Controls.Remove(childControl);
+				childControl = value;
+				if (childControl != null)
+				{
+					childControl.Dock = DockStyle.Fill;
+					Controls.Add(childControl);
+				}
+			}
+		}
+
+		/// <summary>The smallest size the child gets; past it the panel scrolls.</summary>
+		public Size MinSize
+		{
+			get { return minSize; }
+			set
+			{
+				minSize = value;
+				UpdateScrolling();
+			}
+		}
+
+		[DefaultValue(ScrollMode.Auto)]
+		public ScrollMode ScrollMode
+		{
+			get { return scrollMode; }
+			set
+			{
+				scrollMode = value;
+				UpdateScrolling();
+			}
+		}
+
+		/// <summary>Pixels moved by one click on a scroll bar arrow.</summary>
+		public int ScrollStep
+		{
+			get { return scrollStep; }
+			set
+			{
+				scrollStep = value;
+				HorizontalScroll.SmallChange = value;
+				VerticalScroll.SmallChange = value;
+			}
+		}
+
+		[DefaultValue(PanelInnerAreaStyle.Standard)]
+		public PanelInnerAreaStyle InnerAreaStyle
+		{
+			get { return innerAreaStyle; }
+			set
+			{
+				innerAreaStyle = value;
+				Invalidate();
+			}
+		}
+
+		[DefaultValue(null)]
+		public string ColorScheme { get; set; }
+
+		[DefaultValue(null)]
+		public VisualStyleManager VisualStyleManager { get; set; }
+
+		private void UpdateScrolling()
+		{
+			switch (scrollMode)
+			{
+				case ScrollMode.None:
+					AutoScroll = false;
+					AutoScrollMinSize = Size.Empty;
+					break;
+				case ScrollMode.Horizontal:
+					AutoScroll = true;
+					AutoScrollMinSize = new Size(minSize.Width, 0);
+					break;
+				case ScrollMode.Vertical:
+					AutoScroll = true;
+					AutoScrollMinSize = new Size(0, minSize.Height);
+					break;
+				default:
+					AutoScroll = true;
+					AutoScrollMinSize = minSize;
+					break;
+			}
+		}
+
+		/// <summary>Window and ContainerPanel paint the inner area in the window / control colour.</summary>
+		protected override void OnPaintBackground(PaintEventArgs e)
+		{
+			Color color = Color.Empty;
+			if (innerAreaStyle == PanelInnerAreaStyle.Window)
+				color = SystemColors.Window;
+			else if (innerAreaStyle == PanelInnerAreaStyle.ContainerPanel)
+			{
+				JanusColorScheme scheme = VisualStyleManager == null ? null : VisualStyleManager.ColorSchemes[ColorScheme];
+				color = scheme == null ? SystemColors.Control : scheme.ControlColor;
+			}
+			if (color.IsEmpty)
+				base.OnPaintBackground(e);
+			else
+				using (SolidBrush brush = new SolidBrush(color))
+					e.Graphics.FillRectangle(brush, ClientRectangle);
+		}
+	}
+}
