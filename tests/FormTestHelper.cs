@@ -68,6 +68,9 @@ namespace Tests
 						if (!open.Visible || !open.Modal || handled.Contains(open))
 							continue;
 						handled.Add(open);
+						// A file dialog shows the same form again each time it is opened.
+						Form shown = open;
+						open.VisibleChanged += delegate { if (!shown.Visible) handled.Remove(shown); };
 						object answer = queue.Count > 0 ? queue.Dequeue() : null;
 						FieldInfo text = open.GetType().GetField("msgbox_text", Any);
 						if (text != null)
@@ -89,9 +92,10 @@ namespace Tests
 
 		static void CloseMessageBox(Form box, DialogResult? answer)
 		{
+			// Mono's message box buttons carry their answer in their text, not in DialogResult.
 			foreach (Button button in (Button[])box.GetType().GetField("buttons", Any).GetValue(box))
 			{
-				if (button != null && (answer == null || button.DialogResult == answer))
+				if (button != null && (answer == null || button.Text == answer.ToString()))
 				{
 					button.PerformClick();
 					return;

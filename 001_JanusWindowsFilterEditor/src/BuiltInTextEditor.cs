@@ -75,6 +75,18 @@ namespace Janus.Windows.FilterEditor
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
 			gridTexts.EndEdit();
+			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Writes the texts once the dialog is hidden after OK: while it is open, mono disables
+		/// the other forms, and a disabled editor with a condition refuses texts.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible || DialogResult != DialogResult.OK)
+				return;
 			foreach (DataGridViewRow row in gridTexts.Rows)
 			{
 				BuiltInText id = (BuiltInText)row.Tag;
@@ -93,7 +105,6 @@ namespace Janus.Windows.FilterEditor
 				else
 					textList[id] = text;
 			}
-			DialogResult = DialogResult.OK;
 		}
 		#endregion
 	}

@@ -137,6 +137,7 @@ namespace Janus.Windows.FilterEditor
 			UIButton button = new UIButton();
 			button.Text = text;
 			button.ShowFocusRectangle = false;
+			button.Padding = Padding.Empty;
 			button.VisualStyleManager = host.VisualStyleManager;
 			button.Click += click;
 			Controls.Add(button);
@@ -721,7 +722,7 @@ namespace Janus.Windows.FilterEditor
 				row.Add(buttonAdd);
 				row.Add(buttonDelete);
 				foreach (UIButton button in new UIButton[] { buttonFieldValue, buttonAdd, buttonDelete })
-					button.Size = new Size(rowHeight - 8, rowHeight - 8);
+					button.Size = new Size(rowHeight - 4, rowHeight - 4);
 			}
 
 			int x = Gap;

@@ -13,7 +13,7 @@ namespace Janus.Windows.FilterEditor
 		#region Private Fields
 		private TextBox textDate;
 		private Button buttonDropDown;
-		private ToolStripDropDown dropDown;
+		private Form dropDown;
 		private MonthCalendar calendar;
 		private LinkLabel linkToday;
 		private object value;
@@ -26,10 +26,10 @@ namespace Janus.Windows.FilterEditor
 			textDate = new TextBox();
 			textDate.TextChanged += new EventHandler(textDate_TextChanged);
 			buttonDropDown = new Button();
-			buttonDropDown.Text = "▼";
 			buttonDropDown.Dock = DockStyle.Right;
-			buttonDropDown.Width = 20;
+			buttonDropDown.Width = 18;
 			buttonDropDown.Click += new EventHandler(buttonDropDown_Click);
+			buttonDropDown.Paint += new PaintEventHandler(buttonDropDown_Paint);
 			textDate.Dock = DockStyle.Fill;
 			Controls.Add(textDate);
 			Controls.Add(buttonDropDown);
@@ -44,16 +44,13 @@ namespace Janus.Windows.FilterEditor
 			linkToday.AutoSize = true;
 			linkToday.Text = todayText + " " + DateTime.Today.ToShortDateString();
 			linkToday.LinkClicked += new LinkLabelLinkClickedEventHandler(linkToday_LinkClicked);
-			Panel panel = new Panel();
-			panel.Size = new Size(calendar.Width, calendar.Height + linkToday.PreferredHeight + 4);
-			linkToday.Location = new Point(4, calendar.Height + 2);
-			panel.Controls.Add(calendar);
-			panel.Controls.Add(linkToday);
-			ToolStripControlHost controlHost = new ToolStripControlHost(panel);
-			controlHost.Margin = Padding.Empty;
-			dropDown = new ToolStripDropDown();
-			dropDown.Padding = Padding.Empty;
-			dropDown.Items.Add(controlHost);
+			dropDown = new Form();
+			dropDown.FormBorderStyle = FormBorderStyle.None;
+			dropDown.ShowInTaskbar = false;
+			dropDown.StartPosition = FormStartPosition.Manual;
+			dropDown.Controls.Add(calendar);
+			dropDown.Controls.Add(linkToday);
+			dropDown.Deactivate += delegate { dropDown.Hide(); };
 		}
 
 		protected override void Dispose(bool disposing)
@@ -97,7 +94,7 @@ namespace Janus.Windows.FilterEditor
 		private void SetValue(object newValue)
 		{
 			Value = newValue;
-			dropDown.Close();
+			dropDown.Hide();
 			if (ValueChanged != null)
 				ValueChanged(this, EventArgs.Empty);
 		}
@@ -120,7 +117,20 @@ namespace Janus.Windows.FilterEditor
 
 		private void buttonDropDown_Click(object sender, EventArgs e)
 		{
-			dropDown.Show(this, new Point(0, Height));
+			// Laid out when shown, once the calendar has the size its font gives it.
+			linkToday.Location = new Point(4, calendar.Bottom + 2);
+			dropDown.ClientSize = new Size(calendar.Width, linkToday.Bottom + 4);
+			dropDown.Location = PointToScreen(new Point(0, Height));
+			dropDown.Show(FindForm());
+		}
+
+		private void buttonDropDown_Paint(object sender, PaintEventArgs e)
+		{
+			// A drop-down arrow; the button is too narrow for a text.
+			Rectangle bounds = buttonDropDown.ClientRectangle;
+			Point center = new Point(bounds.Width / 2, bounds.Height / 2);
+			e.Graphics.FillPolygon(SystemBrushes.ControlText, new Point[] {
+				new Point(center.X - 4, center.Y - 2), new Point(center.X + 4, center.Y - 2), new Point(center.X, center.Y + 2) });
 		}
 
 		private void calendar_DateSelected(object sender, DateRangeEventArgs e)

@@ -692,7 +692,7 @@ namespace melmeVio
                         string SdataEnableLogging = "False";
                         if (pXmlNode.Attributes["EnableLogging"] != null)
                         {
-                            SdataEnableLogging = "True";
+                            SdataEnableLogging = pXmlNode.Attributes["EnableLogging"].Value;
                         }
                         string SdataLoggingPath="";
                         if (pXmlNode.Attributes["LoggingPath"] != null)

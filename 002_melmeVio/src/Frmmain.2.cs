@@ -375,6 +375,7 @@ namespace melmeVio
             // back to txtCfgName, so the next save asks again.
             if (txtCfgName.Text == "")
             {
+                sfd.FileName = "";
                 sfd.ShowDialog();
                 // An empty FileName means no file was chosen, so nothing is saved.
                 if (sfd.FileName != "")

@@ -112,10 +112,9 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize2.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut2.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout2.Text);
-                // From channel 2 onward, DiagMode and CloseTripMode store the combo's
-                // SelectedIndex, so the saved number depends on the order of the combo's items.
-                // Class0Qualifire still stores SelectedValue.
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic2.SelectedIndex.ToString());
+                // From channel 2 onward, CloseTripMode stores the combo's SelectedIndex, which
+                // equals its value (0 or 1). DiagMode and Class0Qualifire store SelectedValue.
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic2.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode2.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire2.SelectedValue.ToString());
                 tw.WriteEndElement();
@@ -143,7 +142,7 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize3.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut3.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout3.Text);
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic3.SelectedIndex.ToString());
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic3.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode3.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire3.SelectedValue.ToString());
                 tw.WriteEndElement();
@@ -172,7 +171,7 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize4.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut4.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout4.Text);
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic4.SelectedIndex.ToString());
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic4.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode4.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire4.SelectedValue.ToString());
                 tw.WriteEndElement();
@@ -200,7 +199,7 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize5.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut5.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout5.Text);
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic5.SelectedIndex.ToString());
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic5.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode5.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire5.SelectedValue.ToString());
                 tw.WriteEndElement();
@@ -229,7 +228,7 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize6.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut6.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout6.Text);
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic6.SelectedIndex.ToString());
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic6.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode6.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire6.SelectedValue.ToString());
                 tw.WriteEndElement();
@@ -259,7 +258,7 @@ namespace melmeVio
                 tw.WriteAttributeString("AppFrameSize", this.txtAppFrameSize7.Text);
                 tw.WriteAttributeString("SBOTimeOut", this.txtSBOTimeOut7.Text);
                 tw.WriteAttributeString("NoCommTimeout", this.txtNoCommTimeout7.Text);
-                tw.WriteAttributeString("DiagMode", this.CbDiagnostic7.SelectedIndex.ToString());
+                tw.WriteAttributeString("DiagMode", this.CbDiagnostic7.SelectedValue.ToString());
                 tw.WriteAttributeString("CloseTripMode", this.cbCloseTripMode7.SelectedIndex.ToString());
                 tw.WriteAttributeString("Class0Qualifire", this.cbClass0Qualifire7.SelectedValue.ToString());
                 tw.WriteEndElement();

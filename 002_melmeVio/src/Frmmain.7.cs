@@ -312,6 +312,7 @@ namespace melmeVio
    this.filterEditor1.Name = "filterEditor1";
    this.filterEditor1.ScrollMode = Janus.Windows.UI.Dock.ScrollMode.Both;
    this.filterEditor1.ScrollStep = 15;
+   this.filterEditor1.SourceControl = this.gridEXTags;
    this.filterEditor1.Size = new System.Drawing.Size(500, 62);
    // 
    // label9

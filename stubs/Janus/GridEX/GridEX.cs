@@ -17,6 +17,7 @@ namespace Janus.Windows.GridEX
 		private readonly DataGridView rootGrid;
 		private readonly FlowLayoutPanel cardPanel;
 		private readonly Dictionary<GridEXTable, DataGridView> grids = new Dictionary<GridEXTable, DataGridView>();
+		private readonly Dictionary<GridEXTable, BindingSource> sources = new Dictionary<GridEXTable, BindingSource>();
 		private object dataSource;
 		private string dataMember = "";
 		private GridEXTable rootTable;
@@ -112,10 +113,13 @@ namespace Janus.Windows.GridEX
 		/// current root row's child rows through the relation.</summary>
 		private void Bind()
 		{
+			foreach (GridEXTable table in grids.Keys)
+				table.DataTable.RowChanged -= OnDataRowChanged;
 			foreach (DataGridView grid in grids.Values)
 				if (grid != rootGrid)
 					grid.Dispose();
 			grids.Clear();
+			sources.Clear();
 			tableView.Panel2.Controls.Clear();
 			rootGrid.DataSource = null;
 			rootGrid.Columns.Clear();
@@ -127,43 +131,146 @@ namespace Janus.Windows.GridEX
 			}
 			BindingSource rootSource = new BindingSource(new DataView(rootTable.DataTable), "");
 			rootSource.ListChanged += delegate { if (view == View.CardView) BuildCards(); };
-			grids[rootTable] = rootGrid;
-			BuildColumns(rootTable);
-			rootGrid.DataSource = rootSource;
+			rootSource.CurrentChanged += delegate { ShowChildRows(); };
+			Add(rootTable, rootGrid, rootSource);
 			foreach (GridEXTable childTable in rootTable.ChildTables)
 			{
 				DataGridView childGrid = CreateGrid("childGrid" + grids.Count.ToString());
-				grids[childTable] = childGrid;
-				BuildColumns(childTable);
-				childGrid.DataSource = new BindingSource(rootSource, childTable.Relation.RelationName);
+				Add(childTable, childGrid, new BindingSource());
 				tableView.Panel2.Controls.Add(childGrid);
 				childGrid.BringToFront();
 			}
 			tableView.Panel2Collapsed = rootTable.ChildTables.Count == 0;
+			ShowChildRows();
 			ApplySettings();
 			BuildCards();
 		}
 
+		private void Add(GridEXTable table, DataGridView grid, BindingSource source)
+		{
+			grids[table] = grid;
+			sources[table] = source;
+			table.DataTable.RowChanged += OnDataRowChanged;
+			BuildColumns(table);
+			grid.DataSource = source;
+		}
+
+		/// <summary>The child grids show the child rows of the current shown root row.</summary>
+		private void ShowChildRows()
+		{
+			DataRowView current = rootGrid.DataSource == null ? null : sources[rootTable].Current as DataRowView;
+			foreach (GridEXTable childTable in rootTable.ChildTables)
+			{
+				DataGridView childGrid = grids[childTable];
+				childGrid.CurrentCell = null;
+				childGrid.DataSource = null;
+				sources[childTable].DataSource = current == null || current.IsNew ? null : current.CreateChildView(childTable.Relation);
+				childGrid.DataSource = sources[childTable];
+			}
+		}
+
 		private DataGridView CreateGrid(string name)
 		{
-			DataGridView grid = new DataGridView();
+			DataGridView grid = new GridView(this);
 			grid.Name = name;
 			grid.Dock = DockStyle.Fill;
 			grid.AutoGenerateColumns = false;
 			grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grid.ContextMenuStrip = ContextMenuStrip;
-			// A stored value that is not in the column's value list is shown as it is.
-			grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
-			grid.UserDeletingRow += delegate(object sender, DataGridViewRowCancelEventArgs e)
-			{
-				RowActionCancelEventArgs args = new RowActionCancelEventArgs();
-				OnDeletingRecord(args);
-				e.Cancel = args.Cancel;
-			};
-			grid.DataBindingComplete += delegate { ApplyFilter(TableOf(grid)); };
-			grid.RowsAdded += delegate { ApplyFilter(TableOf(grid)); };
+			grid.DataError += OnDataError;
+			grid.DataBindingComplete += delegate { ApplyFilterIfSet(TableOf(grid)); };
+			grid.RowsAdded += delegate { ApplyFilterIfSet(TableOf(grid)); };
+			grid.CellFormatting += OnCellFormatting;
+			grid.EditingControlShowing += OnEditingControlShowing;
 			ApplySettings(grid);
 			return grid;
+		}
+
+		/// <summary>A stored value that is not in the column's value list is shown as it is; an
+		/// edit the data refuses is told, as the DataGridView's own error dialog does.</summary>
+		private static void OnDataError(object sender, DataGridViewDataErrorEventArgs e)
+		{
+			if ((e.Context & (DataGridViewDataErrorContexts.Display | DataGridViewDataErrorContexts.Formatting)) == 0)
+				MessageBox.Show(e.Exception.Message);
+		}
+
+		private void ApplyFilterIfSet(GridEXTable table)
+		{
+			if (table != null && table.FilterCondition != null)
+				ApplyFilter(table);
+		}
+
+		/// <summary>A row added to a table whose grid the filter unbound may match; a grid that
+		/// missed the row is bound again.</summary>
+		private void OnDataRowChanged(object sender, DataRowChangeEventArgs e)
+		{
+			if (e.Action != DataRowAction.Add)
+				return;
+			foreach (KeyValuePair<GridEXTable, DataGridView> pair in new List<KeyValuePair<GridEXTable, DataGridView>>(grids))
+			{
+				DataGridView grid = pair.Value;
+				BindingSource source = sources[pair.Key];
+				if (pair.Key.DataTable != sender)
+					continue;
+				if (grid.DataSource == null)
+					ApplyFilterIfSet(pair.Key);
+				else if (MissesRows(grid, source))
+				{
+					// Mono's grid drops the first row added to an empty list while it shows a
+					// new-row line, and opens a pending new row in its place.
+					grid.DataSource = null;
+					source.CancelEdit();
+					grid.DataSource = source;
+					ApplyFilterIfSet(pair.Key);
+					if (pair.Key == rootTable)
+						ShowChildRows();
+				}
+			}
+		}
+
+		private static bool MissesRows(DataGridView grid, BindingSource source)
+		{
+			DataView rows = source.List as DataView;
+			if (rows == null || grid.Rows.Count > (grid.AllowUserToAddRows ? 1 : 0))
+				return false;
+			foreach (DataRowView row in rows)
+				if (!row.IsNew)
+					return true;
+			return false;
+		}
+
+		private GridEXColumn ColumnOf(object grid, int columnIndex)
+		{
+			GridEXTable table = TableOf((DataGridView)grid);
+			return table == null || columnIndex < 0 ? null : table.Columns[((DataGridView)grid).Columns[columnIndex].Name];
+		}
+
+		/// <summary>A value-list cell shows the item's text for its stored value.</summary>
+		private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			GridEXColumn column = ColumnOf(sender, e.ColumnIndex);
+			if (column != null && column.ShowsValueList && e.Value != null)
+			{
+				e.Value = DisplayText(column, e.Value);
+				e.FormattingApplied = true;
+			}
+		}
+
+		/// <summary>The drop-down opens on the cell's item.</summary>
+		private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			ComboBox combo = e.Control as ComboBox;
+			DataGridView grid = (DataGridView)sender;
+			if (combo == null)
+				return;
+			object value = grid.CurrentCell.Value;
+			if (value != null && value != DBNull.Value)
+				combo.SelectedValue = value;
+		}
+
+		internal static object ItemValue(GridEXColumn column, GridEXValueListItem item)
+		{
+			return item.Value == null ? DBNull.Value : Convert.ChangeType(item.Value, column.DataType);
 		}
 
 		private GridEXTable TableOf(DataGridView grid)
@@ -189,8 +296,8 @@ namespace Janus.Windows.GridEX
 					items.Columns.Add("Value", column.DataType);
 					items.Columns.Add("Text", typeof(string));
 					foreach (GridEXValueListItem item in column.EditValueList)
-						items.Rows.Add(item.Value == null ? DBNull.Value : Convert.ChangeType(item.Value, column.DataType), item.Text);
-					DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
+						items.Rows.Add(ItemValue(column, item), item.Text);
+					ValueListColumn combo = new ValueListColumn(column);
 					combo.DataSource = items;
 					combo.ValueMember = "Value";
 					combo.DisplayMember = "Text";
@@ -228,40 +335,60 @@ namespace Janus.Windows.GridEX
 			DataGridView grid;
 			if (filtering || table == null || !grids.TryGetValue(table, out grid))
 				return;
+			BindingSource source = sources[table];
+			DataView rows = source.List as DataView;
+			if (rows == null)
+				return;
 			filtering = true;
 			try
 			{
-				// A row at the binding position cannot be hidden while binding is active.
-				CurrencyManager manager = (CurrencyManager)grid.BindingContext[grid.DataSource];
-				grid.CurrentCell = null;
-				manager.SuspendBinding();
-				DataGridViewRow firstShown = null;
-				foreach (DataGridViewRow row in grid.Rows)
+				int firstShown = -1;
+				for (int i = 0; i < rows.Count && firstShown < 0; i++)
+					if (!rows[i].IsNew && table.Matches(rows[i].Row))
+						firstShown = i;
+				// The row at the binding position cannot be hidden, so the position moves to the
+				// first match; with no match the grid is unbound until a row matches.
+				if (firstShown < 0)
 				{
-					DataRowView rowView = row.DataBoundItem as DataRowView;
-					if (row.IsNewRow || rowView == null)
-						continue;
-					bool show = table.Matches(rowView.Row);
-					if (row.Visible != show)
-						row.Visible = show;
-					if (show && firstShown == null)
-						firstShown = row;
+					if (grid.DataSource != null)
+					{
+						grid.CurrentCell = null;
+						grid.DataSource = null;
+					}
 				}
-				manager.ResumeBinding();
-				if (firstShown != null)
-					foreach (DataGridViewCell cell in firstShown.Cells)
-						if (cell.Visible)
-						{
-							grid.CurrentCell = cell;
-							break;
-						}
+				else
+				{
+					if (grid.DataSource == null)
+						grid.DataSource = source;
+					// Matching rows are shown before the position moves, as the grid moves its
+					// current row off hidden rows.
+					SetRowsVisible(grid, table, true);
+					if (!table.Matches(rows[source.Position].Row))
+						source.Position = firstShown;
+					SetRowsVisible(grid, table, false);
+				}
 			}
 			finally
 			{
 				filtering = false;
 			}
-			if (view == View.CardView && table == rootTable)
-				BuildCards();
+			if (table == rootTable)
+			{
+				ShowChildRows();
+				if (view == View.CardView)
+					BuildCards();
+			}
+		}
+
+		/// <summary>Shows the matching rows, or hides the others.</summary>
+		private static void SetRowsVisible(DataGridView grid, GridEXTable table, bool matching)
+		{
+			foreach (DataGridViewRow row in grid.Rows)
+			{
+				DataRowView rowView = row.IsNewRow ? null : row.DataBoundItem as DataRowView;
+				if (rowView != null && !rowView.IsNew && table.Matches(rowView.Row) == matching)
+					row.Visible = matching;
+			}
 		}
 		#endregion
 
@@ -309,7 +436,7 @@ namespace Janus.Windows.GridEX
 		{
 			if (column.ShowsValueList && value != DBNull.Value)
 				foreach (GridEXValueListItem item in column.EditValueList)
-					if (item.Value != null && value.Equals(Convert.ChangeType(item.Value, column.DataType)))
+					if (value.Equals(ItemValue(column, item)))
 						return item.Text;
 			return Convert.ToString(value);
 		}
@@ -412,6 +539,74 @@ namespace Janus.Windows.GridEX
 		{
 			if (DeletingRecord != null)
 				DeletingRecord(this, e);
+		}
+		#endregion
+
+		#region Delete
+		/// <summary>A grid whose Delete key deletes the selected records, each after DeletingRecord.</summary>
+		private class GridView : DataGridView
+		{
+			private readonly GridEX owner;
+
+			public GridView(GridEX owner)
+			{
+				this.owner = owner;
+			}
+
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+			{
+				if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode)
+					return base.ProcessDataGridViewKey(e);
+				List<DataRowView> records = new List<DataRowView>();
+				foreach (DataGridViewRow row in SelectedRows)
+					if (!row.IsNewRow && row.DataBoundItem is DataRowView)
+						records.Add((DataRowView)row.DataBoundItem);
+				if (records.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow && CurrentRow.DataBoundItem is DataRowView)
+					records.Add((DataRowView)CurrentRow.DataBoundItem);
+				foreach (DataRowView record in records)
+				{
+					RowActionCancelEventArgs args = new RowActionCancelEventArgs();
+					owner.OnDeletingRecord(args);
+					if (!args.Cancel)
+						record.Delete();
+				}
+				return true;
+			}
+		}
+		#endregion
+
+		#region Value list cells
+		/// <summary>A drop-down column of a GridEXColumn's value list.</summary>
+		private class ValueListColumn : DataGridViewComboBoxColumn
+		{
+			public ValueListColumn(GridEXColumn column)
+			{
+				Column = column;
+				CellTemplate = new ValueListCell();
+			}
+
+			public GridEXColumn Column { get; private set; }
+
+			public override object Clone()
+			{
+				ValueListColumn copy = (ValueListColumn)base.Clone();
+				copy.Column = Column;
+				return copy;
+			}
+		}
+
+		/// <summary>Stores the picked item's value, in the column's own type.</summary>
+		private class ValueListCell : DataGridViewComboBoxCell
+		{
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+				System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+			{
+				GridEXColumn column = ((ValueListColumn)OwningColumn).Column;
+				foreach (GridEXValueListItem item in column.EditValueList)
+					if (item.Text == Convert.ToString(formattedValue))
+						return ItemValue(column, item);
+				return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+			}
 		}
 		#endregion
 

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Data;
+using Janus.Windows.GridEX;
+using melmeVio;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The tag and device grids of Frmmain (jobs 8, 11, 12) as InitDataTables and the designer set
+	/// them up, and the rules by which a grid keeps the rows of its filter.
+	/// </summary>
+	public class GridFormTests : IDisposable
+	{
+		Form form;
+
+		public void Dispose()
+		{
+			if (form != null)
+				form.Dispose();
+		}
+
+		static DataGridView Rows(GridEX grid, string name = "rootGrid")
+		{
+			return (DataGridView)grid.Controls.Find(name, true)[0];
+		}
+
+		static List<DataGridViewRow> Shown(DataGridView rows)
+		{
+			return rows.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).ToList();
+		}
+
+		/// <summary>Brings up the tab pages that hold the control, as a user opens them.</summary>
+		static void ShowPage(Control control)
+		{
+			for (Control c = control; c.Parent != null; c = c.Parent)
+				if (c is TabPage)
+					((TabControl)c.Parent).SelectedTab = (TabPage)c;
+			Application.DoEvents();
+		}
+
+		/// <summary>Picks a drop-down item by its text in a cell, as a user does.</summary>
+		static void Pick(DataGridView rows, DataGridViewRow row, string column, string text)
+		{
+			rows.CurrentCell = row.Cells[column];
+			rows.BeginEdit(true);
+			ComboBox combo = (ComboBox)rows.EditingControl;
+			combo.SelectedIndex = combo.FindStringExact(text);
+			rows.EndEdit();
+			((BindingSource)rows.DataSource).EndEdit();
+		}
+
+		/// <summary>Presses Delete on the selected rows, answering the form's question.</summary>
+		static List<string> Delete(DataGridView rows, DataGridViewRow row, DialogResult answer)
+		{
+			rows.CurrentCell = row.Cells[0];
+			row.Selected = true;
+			MethodInfo key = typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic);
+			return FormTestHelper.Answer(() => key.Invoke(rows, new object[] { new KeyEventArgs(Keys.Delete) }), answer);
+		}
+
+		Frmmain Start()
+		{
+			Frmmain main = FormTestHelper.Start();
+			form = main;
+			return main;
+		}
+
+		DataTable Devices(Frmmain main)
+		{
+			DataTable devices = FormTestHelper.Get<DataTable>(main, "DeviceTable");
+			DataTable blocks = FormTestHelper.Get<DataTable>(main, "BlockTable");
+			devices.Rows.Add("RTU1", "1", "10", "TCP", "10.0.0.1", "20000", "", "", "", true, "", "", "", "", "", "", "DO", false, "", "Disable", true);
+			devices.Rows.Add("RTU2", "1", "11", "RS232", "", "", "COM1", "9600", "", false, "", "", "", "", "", "", "SBO", false, "", "DLL", true);
+			blocks.Rows.Add("RTU1", "MAIN.a", "", "BOOL", 1, 0, 1, "DI", 0, 0);
+			blocks.Rows.Add("RTU1", "MAIN.b", "", "INT", 1, 2, 2, "AI", 1, 1);
+			blocks.Rows.Add("RTU2", "MAIN.c", "", "BOOL", 1, 4, 1, "DO", 2, 2);
+			return devices;
+		}
+
+		[Fact]
+		public void TagGrid_ShowsValueListsAsDropDowns_AndStoresThePickedCodesInTheColumnsType()
+		{
+			Frmmain main = Start();
+			DataTable tags = FormTestHelper.Get<DataTable>(main, "TagTable");
+			tags.Rows.Add(true, "MAIN.x", "", "INT", 16448, 0, 2, "DI", 0, 3);
+			DataGridView rows = Rows(FormTestHelper.Get<GridEX>(main, "gridEXTags"));
+
+			Assert.IsAssignableFrom<DataGridViewCheckBoxColumn>(rows.Columns["Active"]);
+			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(rows.Columns["DNPType"]);
+			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(rows.Columns["DNPClass"]);
+			Assert.IsAssignableFrom<DataGridViewTextBoxColumn>(rows.Columns["TagName"]);
+			DataGridViewRow row = Shown(rows).Single();
+			Assert.Equal("DI(G1,G2)", row.Cells["DNPType"].FormattedValue);
+			Assert.Equal("0-Class0-Static", row.Cells["DNPClass"].FormattedValue);
+
+			Pick(rows, row, "DNPType", "AI(G30,G32)");
+			Pick(rows, row, "DNPClass", "1-Class1-Event");
+
+			Assert.Equal("AI", tags.Rows[0]["DNPType"]);
+			Assert.Equal(1, tags.Rows[0]["DNPClass"]);
+		}
+
+		[Fact]
+		public void DeviceGrid_ShowsTheCurrentDevicesBlocksUnderIt_HidesTheHiddenColumns_AndListsValues()
+		{
+			Frmmain main = Start();
+			Devices(main);
+			GridEX grid = FormTestHelper.Get<GridEX>(main, "gridEX1Device");
+			DataGridView devices = Rows(grid), blocks = Rows(grid, "childGrid1");
+
+			Assert.Equal(new[] { "RTU1", "RTU2" }, Shown(devices).Select(r => r.Cells["RTUName"].Value));
+			Assert.Equal(new[] { "MAIN.a", "MAIN.b" }, Shown(blocks).Select(r => r.Cells["TagName"].Value));
+			devices.CurrentCell = devices.Rows[1].Cells["RTUID"];
+			Assert.Equal(new[] { "MAIN.c" }, Shown(blocks).Select(r => r.Cells["TagName"].Value));
+			Assert.False(devices.Columns["EnableLogging"].Visible || devices.Columns["LoggingPath"].Visible);
+			Assert.False(blocks.Columns["RTUName"].Visible);
+			Assert.True(devices.AllowUserToAddRows && blocks.AllowUserToAddRows);
+			Assert.Equal("Select Before Operate", devices.Rows[1].Cells["DefualtCommand"].FormattedValue);
+			Assert.Equal("DO(G10,G11)", blocks.Rows[0].Cells["DNPType"].FormattedValue);
+			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["DiagMode"]);
+			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["PhysicalLayer"]);
+		}
+
+		[Fact]
+		public void DeletingADevice_AsksFirst_NoKeepsItAndItsBlocks_YesRemovesBoth()
+		{
+			Frmmain main = Start();
+			DataTable devices = Devices(main);
+			DataTable blocks = FormTestHelper.Get<DataTable>(main, "BlockTable");
+			DataGridView rows = Rows(FormTestHelper.Get<GridEX>(main, "gridEX1Device"));
+
+			Assert.Equal(new[] { "Are you sure to  delete ?" }, Delete(rows, rows.Rows[0], DialogResult.No));
+			Assert.Equal(2, devices.Rows.Count);
+			Assert.Equal(3, blocks.Rows.Count);
+
+			Delete(rows, rows.Rows[0], DialogResult.Yes);
+			Assert.Equal("RTU2", devices.Rows.Cast<DataRow>().Single()["RTUName"]);
+			Assert.Equal("RTU2", blocks.Rows.Cast<DataRow>().Single()["RTUName"]);
+		}
+
+		[Fact]
+		public void CardViewAndListView_ShowTheDevicesAsCardsOrRows()
+		{
+			Frmmain main = Start();
+			Devices(main);
+			GridEX grid = FormTestHelper.Get<GridEX>(main, "gridEX1Device");
+			Control cards = grid.Controls.Find("cardPanel", true)[0];
+			ShowPage(grid);
+
+			FormTestHelper.Click(main, "toolStripMenuItem3");
+			Assert.Equal(Janus.Windows.GridEX.View.CardView, grid.View);
+			Assert.True(cards.Visible && !Rows(grid).Visible);
+			Assert.Equal(2, cards.Controls.Count);
+			List<string> card = cards.Controls[1].Controls.Cast<Control>().Select(c => c.Text).ToList();
+			Assert.Equal("RTU2", card[card.IndexOf("RTUName:") + 1]);
+			Assert.Equal("Select Before Operate", card[card.IndexOf("DefualtCommand:") + 1]);
+			Assert.DoesNotContain("LoggingPath:", card);
+
+			FormTestHelper.Click(main, "toolStripMenuItem2");
+			Assert.Equal(Janus.Windows.GridEX.View.TableView, grid.View);
+			Assert.True(Rows(grid).Visible && !cards.Visible);
+			Assert.Equal(2, Shown(Rows(grid)).Count);
+		}
+
+		[Fact]
+		public void Filter_ComparesInTheColumnsType_NullAsNull_AndTextIgnoringCase()
+		{
+			form = new Form();
+			DataTable table = new DataTable("T");
+			table.Columns.Add("Id", typeof(int));
+			table.Columns.Add("Name", typeof(string));
+			table.Columns.Add("Size", typeof(int));
+			table.Rows.Add(1, "Alpha", 5);
+			table.Rows.Add(2, "beta", DBNull.Value);
+			table.Rows.Add(3, "", 2);
+			GridEX grid = new GridEX();
+			form.Controls.Add(grid);
+			grid.DataSource = table;
+			form.Show();
+			GridEXColumn id = grid.RootTable.Columns["Id"], name = grid.RootTable.Columns["Name"], size = grid.RootTable.Columns["Size"];
+			Func<JanusConditionBase, int[]> kept = condition =>
+			{
+				grid.RootTable.FilterCondition = condition;
+				return Shown(Rows(grid)).Select(r => (int)r.Cells["Id"].Value).ToArray();
+			};
+
+			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(id, ConditionOperator.Equal, "2")));
+			Assert.Equal(new[] { 1, 3 }, kept(new JanusConditionBase(size, ConditionOperator.GreaterThan, "1")));
+			Assert.Equal(new[] { 2, 3 }, kept(new JanusConditionBase(id, ConditionOperator.Between, 2) { Value2 = "3" }));
+			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(size, ConditionOperator.IsNull, null)));
+			Assert.Equal(new[] { 1, 3 }, kept(new JanusConditionBase(size, ConditionOperator.NotEqual, null)));
+			Assert.Equal(new[] { 2, 3 }, kept(new JanusConditionBase(name, ConditionOperator.NotIn, null) { Values = new object[] { "ALPHA" } }));
+			Assert.Equal(new[] { 3 }, kept(new JanusConditionBase(name, ConditionOperator.IsEmpty, null)));
+			Assert.Equal(new[] { 1, 2 }, kept(new JanusConditionBase(name, ConditionOperator.Contains, "A")));
+			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(name, ConditionOperator.BeginsWith, "BE")));
+			Assert.Equal(new[] { 1 }, kept(new JanusConditionBase(size, ConditionOperator.GreaterThan, id)));
+			Assert.Equal(new[] { 1, 2, 3 }, kept(null));
+		}
+
+		[Fact]
+		public void Filter_MatchingNoRow_EmptiesTheGrid_UntilAMatchingRowIsAdded()
+		{
+			form = new Form();
+			DataTable table = new DataTable("T");
+			table.Columns.Add("Id", typeof(int));
+			table.Rows.Add(1);
+			GridEX grid = new GridEX();
+			form.Controls.Add(grid);
+			grid.DataSource = table;
+			form.Show();
+
+			grid.RootTable.FilterCondition = new JanusConditionBase(grid.RootTable.Columns["Id"], ConditionOperator.GreaterThan, 1);
+			Assert.Empty(Shown(Rows(grid)));
+			table.Rows.Add(0);
+			table.Rows.Add(5);
+			Application.DoEvents();
+
+			Assert.Equal(new object[] { 5 }, Shown(Rows(grid)).Select(r => r.Cells["Id"].Value));
+		}
+	}
+}
