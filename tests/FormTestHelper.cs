@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using melmeVio;
@@ -57,30 +58,33 @@ namespace Tests
 		{
 			List<string> texts = new List<string>();
 			Queue<object> queue = new Queue<object>(answers);
-			HashSet<Form> handled = new HashSet<Form>();
+			// A dialog is answered from the tick after the one that first sees it, and again on
+			// every later tick while it stays open; a file dialog's form is shown again on reuse.
+			Dictionary<Form, object> seen = new Dictionary<Form, object>();
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 50;
 				timer.Tick += delegate
 				{
-					foreach (Form open in Application.OpenForms)
+					foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
 					{
-						if (!open.Visible || !open.Modal || handled.Contains(open))
-							continue;
-						handled.Add(open);
-						// A file dialog shows the same form again each time it is opened.
-						Form shown = open;
-						open.VisibleChanged += delegate { if (!shown.Visible) handled.Remove(shown); };
-						object answer = queue.Count > 0 ? queue.Dequeue() : null;
-						FieldInfo text = open.GetType().GetField("msgbox_text", Any);
-						if (text != null)
+						if (!open.Visible || !open.Modal)
 						{
-							texts.Add((string)text.GetValue(open));
-							CloseMessageBox(open, answer as DialogResult?);
+							seen.Remove(open);
+							continue;
 						}
+						FieldInfo text = open.GetType().GetField("msgbox_text", Any);
+						object answer;
+						if (!seen.TryGetValue(open, out answer))
+						{
+							seen[open] = queue.Count > 0 ? queue.Dequeue() : null;
+							if (text != null)
+								texts.Add((string)text.GetValue(open));
+						}
+						else if (text != null)
+							CloseMessageBox(open, answer as DialogResult?);
 						else
 							AnswerFileDialog(open, answer as string);
-						break;
 					}
 				};
 				timer.Start();
