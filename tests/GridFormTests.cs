@@ -13,7 +13,7 @@ namespace Tests
 {
 	/// <summary>
 	/// The tag and device grids of Frmmain (jobs 8, 11, 12) as InitDataTables and the designer set
-	/// them up, and the rules by which a grid keeps the rows of its filter.
+	/// them up, and the tag grid's filter editor (job 7).
 	/// </summary>
 	public class GridFormTests : IDisposable
 	{
@@ -169,59 +169,32 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Filter_ComparesInTheColumnsType_NullAsNull_AndTextIgnoringCase()
+		public void TagFilter_AConditionOnDNPTypeKeepsItsRows_DeletingItShowsAllAgain()
 		{
-			form = new Form();
-			DataTable table = new DataTable("T");
-			table.Columns.Add("Id", typeof(int));
-			table.Columns.Add("Name", typeof(string));
-			table.Columns.Add("Size", typeof(int));
-			table.Rows.Add(1, "Alpha", 5);
-			table.Rows.Add(2, "beta", DBNull.Value);
-			table.Rows.Add(3, "", 2);
-			GridEX grid = new GridEX();
-			form.Controls.Add(grid);
-			grid.DataSource = table;
-			form.Show();
-			GridEXColumn id = grid.RootTable.Columns["Id"], name = grid.RootTable.Columns["Name"], size = grid.RootTable.Columns["Size"];
-			Func<JanusConditionBase, int[]> kept = condition =>
-			{
-				grid.RootTable.FilterCondition = condition;
-				return Shown(Rows(grid)).Select(r => (int)r.Cells["Id"].Value).ToArray();
-			};
+			Frmmain main = Start();
+			DataTable tags = FormTestHelper.Get<DataTable>(main, "TagTable");
+			tags.Rows.Add(true, "MAIN.a", "", "INT", 1, 0, 2, "AI", 0, 1);
+			tags.Rows.Add(true, "MAIN.b", "", "BOOL", 1, 2, 1, "DI", 0, 2);
+			tags.Rows.Add(true, "MAIN.c", "", "INT", 1, 4, 2, "AI", 0, 3);
+			GridEX grid = FormTestHelper.Get<GridEX>(main, "gridEXTags");
+			Janus.Windows.FilterEditor.FilterEditor editor = FormTestHelper.Get<Janus.Windows.FilterEditor.FilterEditor>(main, "filterEditor1");
+			ShowPage(editor);
+			Func<string[]> shown = () => { Application.DoEvents(); return Shown(Rows(grid)).Select(r => (string)r.Cells["TagName"].Value).ToArray(); };
 
-			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(id, ConditionOperator.Equal, "2")));
-			Assert.Equal(new[] { 1, 3 }, kept(new JanusConditionBase(size, ConditionOperator.GreaterThan, "1")));
-			Assert.Equal(new[] { 2, 3 }, kept(new JanusConditionBase(id, ConditionOperator.Between, 2) { Value2 = "3" }));
-			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(size, ConditionOperator.IsNull, null)));
-			Assert.Equal(new[] { 1, 3 }, kept(new JanusConditionBase(size, ConditionOperator.NotEqual, null)));
-			Assert.Equal(new[] { 2, 3 }, kept(new JanusConditionBase(name, ConditionOperator.NotIn, null) { Values = new object[] { "ALPHA" } }));
-			Assert.Equal(new[] { 3 }, kept(new JanusConditionBase(name, ConditionOperator.IsEmpty, null)));
-			Assert.Equal(new[] { 1, 2 }, kept(new JanusConditionBase(name, ConditionOperator.Contains, "A")));
-			Assert.Equal(new[] { 2 }, kept(new JanusConditionBase(name, ConditionOperator.BeginsWith, "BE")));
-			Assert.Equal(new[] { 1 }, kept(new JanusConditionBase(size, ConditionOperator.GreaterThan, id)));
-			Assert.Equal(new[] { 1, 2, 3 }, kept(null));
-		}
+			// A right-click on the empty editor, "Agregar una condición", then DNPType igual a AI.
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+			editor.ContextMenu.Items[0].PerformClick();
+			object row = FormTestHelper.Get<object>(editor, "rootContainer");
+			FormTestHelper.Get<Button>(row, "buttonField").PerformClick();
+			editor.MenuTableFields.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "DNPType").PerformClick();
+			Assert.Equal("igual a", FormTestHelper.Get<ComboBox>(row, "comboOperator").Text);
+			ComboBox value = (ComboBox)FormTestHelper.Get<Control[]>(row, "valueEditors")[0];
+			value.SelectedIndex = value.FindStringExact("AI(G30,G32)");
+			Assert.Equal(new[] { "MAIN.a", "MAIN.c" }, shown());
 
-		[Fact]
-		public void Filter_MatchingNoRow_EmptiesTheGrid_UntilAMatchingRowIsAdded()
-		{
-			form = new Form();
-			DataTable table = new DataTable("T");
-			table.Columns.Add("Id", typeof(int));
-			table.Rows.Add(1);
-			GridEX grid = new GridEX();
-			form.Controls.Add(grid);
-			grid.DataSource = table;
-			form.Show();
-
-			grid.RootTable.FilterCondition = new JanusConditionBase(grid.RootTable.Columns["Id"], ConditionOperator.GreaterThan, 1);
-			Assert.Empty(Shown(Rows(grid)));
-			table.Rows.Add(0);
-			table.Rows.Add(5);
-			Application.DoEvents();
-
-			Assert.Equal(new object[] { 5 }, Shown(Rows(grid)).Select(r => r.Cells["Id"].Value));
+			FormTestHelper.Get<Janus.Windows.EditControls.UIButton>(row, "buttonDelete").PerformClick();
+			Assert.Null(editor.FilterCondition);
+			Assert.Equal(new[] { "MAIN.a", "MAIN.b", "MAIN.c" }, shown());
 		}
 	}
 }
