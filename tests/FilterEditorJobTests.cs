@@ -338,10 +338,12 @@ namespace Tests
 		public void NegateButton_TextAndTooltipFollowNegation_AndAClickInvertsTheRows()
 		{
 			editor.AutoApply = true;
-			editor.AllowNegateRootCondition = true;
 			NewCondition("Cliente", "comience con", "b");
 			Assert.Equal(new[] { 2 }, ShownIds());
+			editor.AllowNegateRootCondition = true;
 			UIButton negate = Get<UIButton>(editor, "buttonNegate");
+			Application.DoEvents();
+			Assert.True(Root.Left >= negate.Right);
 			Assert.Equal("Si:", negate.Text);
 			Assert.Equal("Clic para indicar que la condición debe ser negada", negate.ToolTipText);
 

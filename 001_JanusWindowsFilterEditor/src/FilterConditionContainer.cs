@@ -221,9 +221,16 @@ namespace Janus.Windows.FilterEditor
 			LayoutContainer();
 		}
 
-		/// <summary>Lays the rows out anew for a changed EditControlWidth, AllowFilterByFieldValue or RowHeight.</summary>
+		/// <summary>
+		/// Lays the rows out anew for a changed EditControlWidth, AllowFilterByFieldValue or
+		/// RowHeight; the root container keeps to the host panel's last column, beside the negate
+		/// button when there is one.
+		/// </summary>
 		internal void InvalidateContainer()
 		{
+			TableLayoutPanel panel = Parent as TableLayoutPanel;
+			if (panel != null)
+				panel.SetColumn(this, panel.ColumnCount - 1);
 			foreach (FilterConditionContainer child in childContainers)
 				child.InvalidateContainer();
 			LayoutContainer();
