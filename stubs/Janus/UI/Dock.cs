@@ -131,5 +131,17 @@ namespace Janus.Windows.UI.Dock
 				using (SolidBrush brush = new SolidBrush(color))
 					e.Graphics.FillRectangle(brush, ClientRectangle);
 		}
+
+		/// <summary>
+		/// A right-click inside the pager belongs to the pager and its pages: with no menu of its
+		/// own it is not passed on to the parent's menu.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			const int WM_CONTEXTMENU = 0x007B;
+			if (m.Msg == WM_CONTEXTMENU && ContextMenuStrip == null)
+				return;
+			base.WndProc(ref m);
+		}
 	}
 }
