@@ -125,6 +125,7 @@ namespace Tests
 			Assert.Equal("DO(G10,G11)", blocks.Rows[0].Cells["DNPType"].FormattedValue);
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["DiagMode"]);
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["PhysicalLayer"]);
+
 		}
 
 		[Fact]

@@ -13,11 +13,11 @@ namespace Janus.Windows.Common
 {
 	public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005, VS2010 }
 
-	public enum OfficeColorScheme { Default, Blue, Silver, Black, Olive, Custom, None }
+	public enum OfficeColorScheme { Default, Blue, Silver, Black, Olive, None }
 
-	public enum Office2007ColorScheme { Default, Blue, Silver, Black, Olive, Custom }
+	public enum Office2007ColorScheme { Default, Blue, Silver, Black, Olive }
 
-	public enum TextAlignment { Near, Center, Far }
+	public enum TextAlignment { Center }
 
 	/// <summary>A control whose appearance comes from a scheme of a VisualStyleManager.</summary>
 	public interface ISupportVisualStyles
@@ -36,13 +36,6 @@ namespace Janus.Windows.Common
 
 	public class ColorSchemeChangedEventArgs : EventArgs
 	{
-		public ColorSchemeChangedEventArgs(JanusColorScheme colorScheme)
-		{
-			ColorScheme = colorScheme;
-		}
-
-		/// <summary>The scheme that changed.</summary>
-		public JanusColorScheme ColorScheme { get; private set; }
 	}
 
 	/// <summary>A named set of appearance settings; a change is reported by its manager.</summary>
@@ -113,7 +106,7 @@ namespace Janus.Windows.Common
 				return;
 			field = value;
 			if (Manager != null)
-				Manager.OnColorSchemeChanged(new ColorSchemeChangedEventArgs(this));
+				Manager.OnColorSchemeChanged(new ColorSchemeChangedEventArgs());
 		}
 	}
 
@@ -144,26 +137,6 @@ namespace Janus.Windows.Common
 		{
 			item.Manager = owner;
 			base.InsertItem(index, item);
-		}
-
-		protected override void SetItem(int index, JanusColorScheme item)
-		{
-			this[index].Manager = null;
-			item.Manager = owner;
-			base.SetItem(index, item);
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			this[index].Manager = null;
-			base.RemoveItem(index);
-		}
-
-		protected override void ClearItems()
-		{
-			foreach (JanusColorScheme scheme in this)
-				scheme.Manager = null;
-			base.ClearItems();
 		}
 	}
 

@@ -17,7 +17,7 @@ namespace Janus.Data
 	/// <summary>How a condition is joined to the conditions before it in its parent.</summary>
 	public enum LogicalOperator { And, Or, Xor }
 
-	public enum FilterEditType { Default, NoFilter, TextBox, Combo, DropDownList, CalendarCombo, CheckBox }
+	public enum FilterEditType { Default, NoFilter, TextBox, DropDownList, CalendarCombo, CheckBox }
 
 	public interface IJanusValueItem
 	{

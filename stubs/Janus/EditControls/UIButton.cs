@@ -41,18 +41,7 @@ namespace Janus.Windows.EditControls
 			set
 			{
 				textHorizontalAlignment = value;
-				switch (value)
-				{
-					case TextAlignment.Near:
-						TextAlign = ContentAlignment.MiddleLeft;
-						break;
-					case TextAlignment.Far:
-						TextAlign = ContentAlignment.MiddleRight;
-						break;
-					default:
-						TextAlign = ContentAlignment.MiddleCenter;
-						break;
-				}
+				TextAlign = ContentAlignment.MiddleCenter;
 			}
 		}
 

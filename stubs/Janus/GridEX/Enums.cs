@@ -3,11 +3,11 @@ using System.ComponentModel;
 
 namespace Janus.Windows.GridEX
 {
-	/// <summary>A setting that is on, off, or taken from the owner (Default counts as off here).</summary>
-	public enum InheritableBoolean { Default, True, False }
+	/// <summary>A setting that is on, or taken from the owner (Default counts as off here).</summary>
+	public enum InheritableBoolean { Default, True }
 
 	/// <summary>The editor a cell uses.</summary>
-	public enum EditType { Default, NoEdit, TextBox, CheckBox, Combo, DropDownList, MultiColumnCombo, CalendarCombo }
+	public enum EditType { Default, TextBox, DropDownList, MultiColumnCombo }
 
 	/// <summary>How a cell shows its value.</summary>
 	public enum ColumnType { Text, CheckBox }
@@ -20,7 +20,7 @@ namespace Janus.Windows.GridEX
 	/// <summary>How columns are sized when ColumnAutoResize is off.</summary>
 	public enum ColumnAutoSizeMode { Default, DataSource }
 
-	public enum VisualStyle { Standard, Office2003, Office2007 }
+	public enum VisualStyle { Standard, Office2007 }
 
 	public delegate void RowActionCancelEventHandler(object sender, RowActionCancelEventArgs e);
 

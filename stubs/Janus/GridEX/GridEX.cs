@@ -312,7 +312,6 @@ namespace Janus.Windows.GridEX
 				gridColumn.DataPropertyName = column.DataMember;
 				gridColumn.HeaderText = column.Caption;
 				gridColumn.Visible = column.Visible;
-				gridColumn.ReadOnly = column.EditType == EditType.NoEdit;
 				grid.Columns.Add(gridColumn);
 			}
 		}

@@ -124,10 +124,6 @@ namespace Janus.Windows.GridEX
 	{
 		private readonly List<GridEXColumn> columns = new List<GridEXColumn>();
 
-		public int Count { get { return columns.Count; } }
-
-		public GridEXColumn this[int index] { get { return columns[index]; } }
-
 		/// <summary>The column of that key, or null.</summary>
 		public GridEXColumn this[string key]
 		{

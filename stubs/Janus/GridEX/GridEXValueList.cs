@@ -23,8 +23,6 @@ namespace Janus.Windows.GridEX
 
 		public int Count { get { return items.Count; } }
 
-		public GridEXValueListItem this[int index] { get { return items[index]; } }
-
 		IJanusValueItem IJanusValueItemCollection.this[int index] { get { return items[index]; } }
 
 		public GridEXValueListItem Add(object value, string text)

@@ -40,7 +40,6 @@ namespace Janus.Windows.UI.CommandBars
 		public string Text { get; set; }
 		public object Tag { get; set; }
 		public Image Image { get; set; }
-		public string ToolTipText { get; set; }
 
 		public UICommandCollection Commands
 		{
@@ -62,11 +61,6 @@ namespace Janus.Windows.UI.CommandBars
 		public int Count
 		{
 			get { return list.Count; }
-		}
-
-		public UICommand this[int index]
-		{
-			get { return list[index]; }
 		}
 
 		/// <summary>The command with that key; null when there is none.</summary>
@@ -215,7 +209,6 @@ namespace Janus.Windows.UI.CommandBars
 				if (!useMnemonic && text != null)
 					text = text.Replace("&", "&&");
 				ToolStripMenuItem item = new ToolStripMenuItem(text, command.Image);
-				item.ToolTipText = command.ToolTipText;
 				item.Tag = command;
 				if (command.Commands.Count > 0)
 					AddItems(item.DropDownItems, command.Commands);

@@ -8,9 +8,9 @@ using Janus.Windows.Common;
 
 namespace Janus.Windows.UI.Dock
 {
-	public enum ScrollMode { None, Horizontal, Vertical, Both, Auto }
+	public enum ScrollMode { Both, Auto }
 
-	public enum PanelInnerAreaStyle { Standard, UseFormatStyle, Window, ContainerPanel }
+	public enum PanelInnerAreaStyle { Standard, UseFormatStyle }
 
 	/// <summary>A scrolling panel for ChildControl; MinSize is the size it scrolls over.</summary>
 	public class UIPager : Panel
@@ -19,7 +19,6 @@ namespace Janus.Windows.UI.Dock
 		private Size minSize = Size.Empty;
 		private ScrollMode scrollMode = ScrollMode.Auto;
 		private int scrollStep = 1;
-		private PanelInnerAreaStyle innerAreaStyle = PanelInnerAreaStyle.Standard;
 
 		/// <summary>The control shown in the panel, docked to fill it.</summary>
 		public Control ChildControl
@@ -74,16 +73,9 @@ namespace Janus.Windows.UI.Dock
 			}
 		}
 
+		/// <summary>Both styles paint the panel's own background; the setting is kept.</summary>
 		[DefaultValue(PanelInnerAreaStyle.Standard)]
-		public PanelInnerAreaStyle InnerAreaStyle
-		{
-			get { return innerAreaStyle; }
-			set
-			{
-				innerAreaStyle = value;
-				Invalidate();
-			}
-		}
+		public PanelInnerAreaStyle InnerAreaStyle { get; set; }
 
 		[DefaultValue(null)]
 		public string ColorScheme { get; set; }
@@ -93,43 +85,8 @@ namespace Janus.Windows.UI.Dock
 
 		private void UpdateScrolling()
 		{
-			switch (scrollMode)
-			{
-				case ScrollMode.None:
-					AutoScroll = false;
-					AutoScrollMinSize = Size.Empty;
-					break;
-				case ScrollMode.Horizontal:
-					AutoScroll = true;
-					AutoScrollMinSize = new Size(minSize.Width, 0);
-					break;
-				case ScrollMode.Vertical:
-					AutoScroll = true;
-					AutoScrollMinSize = new Size(0, minSize.Height);
-					break;
-				default:
-					AutoScroll = true;
-					AutoScrollMinSize = minSize;
-					break;
-			}
-		}
-
-		/// <summary>Window and ContainerPanel paint the inner area in the window / control colour.</summary>
-		protected override void OnPaintBackground(PaintEventArgs e)
-		{
-			Color color = Color.Empty;
-			if (innerAreaStyle == PanelInnerAreaStyle.Window)
-				color = SystemColors.Window;
-			else if (innerAreaStyle == PanelInnerAreaStyle.ContainerPanel)
-			{
-				JanusColorScheme scheme = VisualStyleManager == null ? null : VisualStyleManager.ColorSchemes[ColorScheme];
-				color = scheme == null ? SystemColors.Control : scheme.ControlColor;
-			}
-			if (color.IsEmpty)
-				base.OnPaintBackground(e);
-			else
-				using (SolidBrush brush = new SolidBrush(color))
-					e.Graphics.FillRectangle(brush, ClientRectangle);
+			AutoScroll = true;
+			AutoScrollMinSize = minSize;
 		}
 
 		/// <summary>
