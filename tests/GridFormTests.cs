@@ -32,7 +32,15 @@ namespace Tests
 
 		static List<DataGridViewRow> Shown(DataGridView rows)
 		{
-			return rows.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Visible).ToList();
+			Application.DoEvents();
+			return rows.Rows.Cast<DataGridViewRow>().Where(r => r != NewLine(rows) && r.Visible).ToList();
+		}
+
+		/// <summary>The new-row line: the last row, a pending new record.</summary>
+		static DataGridViewRow NewLine(DataGridView rows)
+		{
+			DataGridViewRow last = rows.Rows.Count == 0 ? null : rows.Rows[rows.Rows.Count - 1];
+			return last != null && ((DataRowView)last.DataBoundItem).IsNew ? last : null;
 		}
 
 		/// <summary>Brings up the tab pages that hold the control, as a user opens them.</summary>
@@ -120,12 +128,25 @@ namespace Tests
 			Assert.Equal(new[] { "MAIN.c" }, Shown(blocks).Select(r => r.Cells["TagName"].Value));
 			Assert.False(devices.Columns["EnableLogging"].Visible || devices.Columns["LoggingPath"].Visible);
 			Assert.False(blocks.Columns["RTUName"].Visible);
-			Assert.True(devices.AllowUserToAddRows && blocks.AllowUserToAddRows);
+			Assert.True(NewLine(devices) != null && NewLine(blocks) != null);
 			Assert.Equal("Select Before Operate", devices.Rows[1].Cells["DefualtCommand"].FormattedValue);
 			Assert.Equal("DO(G10,G11)", blocks.Rows[0].Cells["DNPType"].FormattedValue);
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["DiagMode"]);
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["PhysicalLayer"]);
 
+			// The new-row line adds a device when left with a name typed in; left empty, it adds none.
+			DataTable table = FormTestHelper.Get<DataTable>(main, "DeviceTable");
+			for (int i = 0; i < 2; i++)
+			{
+				devices.CurrentCell = NewLine(devices).Cells["RTUName"];
+				devices.BeginEdit(true);
+				devices.EditingControl.Text = i == 0 ? "RTU3" : "";
+				devices.CurrentCell = devices.Rows[0].Cells["RTUName"];
+				Application.DoEvents();
+			}
+			Assert.Equal(new[] { "RTU1", "RTU2", "RTU3" }, table.Rows.Cast<DataRow>().Select(r => r["RTUName"]));
+			Assert.Equal(new[] { "RTU1", "RTU2", "RTU3" }, Shown(devices).Select(r => r.Cells["RTUName"].Value));
+			Assert.NotNull(NewLine(devices));
 		}
 
 		[Fact]

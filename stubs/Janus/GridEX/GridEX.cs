@@ -153,6 +153,28 @@ namespace Janus.Windows.GridEX
 			table.DataTable.RowChanged += OnDataRowChanged;
 			BuildColumns(table);
 			grid.DataSource = source;
+			// The first row added to a list that held only the new-row line becomes current.
+			source.ListChanged += delegate(object sender, ListChangedEventArgs e)
+			{
+				if ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.Reset) && source.Count > 1 && source.Current == ((GridView)grid).NewRecord && !grid.IsCurrentCellInEditMode && grid.IsHandleCreated)
+					grid.BeginInvoke((MethodInvoker)delegate
+					{
+						if (source.Count > 1 && source.Current == ((GridView)grid).NewRecord && !grid.IsCurrentCellInEditMode)
+							source.Position = 0;
+					});
+			};
+			OpenNewRow((GridView)grid, source);
+		}
+
+		/// <summary>With AllowAddNew, the grid's last row is a pending new record of its DataView;
+		/// it joins the table when the user leaves it changed (see GridView.CloseNewRow).</summary>
+		private void OpenNewRow(GridView grid, BindingSource source)
+		{
+			DataView rows = source.List as DataView;
+			if (allowAddNew != InheritableBoolean.True || rows == null || grid.NewRecord != null && grid.NewRecord.DataView == rows && grid.NewRecord.IsNew)
+				return;
+			grid.NewRecord = rows.AddNew();
+			grid.NewValues = grid.NewRecord.Row.ItemArray;
 		}
 
 		/// <summary>The child grids show the child rows of the current shown root row.</summary>
@@ -166,6 +188,7 @@ namespace Janus.Windows.GridEX
 				childGrid.DataSource = null;
 				sources[childTable].DataSource = current == null || current.IsNew ? null : current.CreateChildView(childTable.Relation);
 				childGrid.DataSource = sources[childTable];
+				OpenNewRow((GridView)childGrid, sources[childTable]);
 			}
 		}
 
@@ -225,13 +248,22 @@ namespace Janus.Windows.GridEX
 					if (pair.Key == rootTable)
 						ShowChildRows();
 				}
+				GridView view = (GridView)grid;
+				if (view.NewRecord != null && source.Current == view.NewRecord && source.Count > 1 && !grid.IsCurrentCellInEditMode)
+				{
+					// A row added while the untouched new-row line is current takes its place.
+					view.NewRecord.CancelEdit();
+					view.NewRecord = null;
+					source.Position = 0;
+					OpenNewRow(view, source);
+				}
 			}
 		}
 
 		private static bool MissesRows(DataGridView grid, BindingSource source)
 		{
 			DataView rows = source.List as DataView;
-			if (rows == null || grid.Rows.Count > (grid.AllowUserToAddRows ? 1 : 0))
+			if (rows == null || grid.Rows.Count >= rows.Count)
 				return false;
 			foreach (DataRowView row in rows)
 				if (!row.IsNew)
@@ -286,6 +318,9 @@ namespace Janus.Windows.GridEX
 		private void BuildColumns(GridEXTable table)
 		{
 			DataGridView grid = grids[table];
+			// Mono's grid cannot clear its rows while it shows a pending new record.
+			object shown = grid.DataSource;
+			grid.DataSource = null;
 			grid.Columns.Clear();
 			foreach (GridEXColumn column in table.Columns)
 			{
@@ -314,6 +349,7 @@ namespace Janus.Windows.GridEX
 				gridColumn.Visible = column.Visible;
 				grid.Columns.Add(gridColumn);
 			}
+			grid.DataSource = shown;
 		}
 
 		internal void OnColumnChanged(GridEXTable table)
@@ -403,7 +439,7 @@ namespace Janus.Windows.GridEX
 				foreach (DataGridViewRow row in rootGrid.Rows)
 				{
 					DataRowView rowView = row.DataBoundItem as DataRowView;
-					if (row.IsNewRow || rowView == null || !row.Visible)
+					if (row.IsNewRow || rowView == null || rowView.IsNew || !row.Visible)
 						continue;
 					TableLayoutPanel card = new TableLayoutPanel();
 					card.ColumnCount = 2;
@@ -506,13 +542,17 @@ namespace Janus.Windows.GridEX
 		private void ApplySettings()
 		{
 			ApplySettings(rootGrid);
-			foreach (DataGridView grid in grids.Values)
-				ApplySettings(grid);
+			foreach (KeyValuePair<GridEXTable, DataGridView> pair in grids)
+			{
+				ApplySettings(pair.Value);
+				OpenNewRow((GridView)pair.Value, sources[pair.Key]);
+			}
 		}
 
 		private void ApplySettings(DataGridView grid)
 		{
-			grid.AllowUserToAddRows = allowAddNew == InheritableBoolean.True;
+			// Mono's own new-row line commits its empty row when entered; the grid keeps its own.
+			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = allowDelete == InheritableBoolean.True;
 			grid.MultiSelect = selectionMode == SelectionMode.MultipleSelection;
 			grid.AutoSizeColumnsMode = columnAutoResize ? DataGridViewAutoSizeColumnsMode.Fill
@@ -542,7 +582,8 @@ namespace Janus.Windows.GridEX
 		#endregion
 
 		#region Delete
-		/// <summary>A grid whose Delete key deletes the selected records, each after DeletingRecord.</summary>
+		/// <summary>A grid whose Delete key deletes the selected records, each after DeletingRecord,
+		/// and whose new-row line adds a record when the user leaves it, or presses Enter in it.</summary>
 		private class GridView : DataGridView
 		{
 			private readonly GridEX owner;
@@ -552,15 +593,68 @@ namespace Janus.Windows.GridEX
 				this.owner = owner;
 			}
 
+			/// <summary>The pending record shown as the new-row line, and its values when opened.</summary>
+			public DataRowView NewRecord;
+			public object[] NewValues;
+
+			protected override void OnRowLeave(DataGridViewCellEventArgs e)
+			{
+				base.OnRowLeave(e);
+				if (NewRecord != null && e.RowIndex >= 0 && e.RowIndex < Rows.Count && Rows[e.RowIndex].DataBoundItem == NewRecord)
+					CloseNewRow();
+			}
+
+			/// <summary>A changed new record joins the table (an error the table raises is told and
+			/// the record dropped), an unchanged one is dropped; then a fresh new-row line opens.</summary>
+			private void CloseNewRow()
+			{
+				EndEdit();
+				DataRowView record = NewRecord;
+				NewRecord = null;
+				bool changed = false;
+				for (int i = 0; i < NewValues.Length; i++)
+					changed |= !Equals(record.Row[i], NewValues[i]) && !(NewValues[i] == DBNull.Value && "".Equals(record.Row[i]));
+				string error = null;
+				if (!changed)
+					record.CancelEdit();
+				else
+					try
+					{
+						record.EndEdit();
+					}
+					catch (Exception ex)
+					{
+						record.CancelEdit();
+						error = ex.Message;
+					}
+				BeginInvoke((MethodInvoker)delegate
+				{
+					BindingSource source = DataSource as BindingSource;
+					if (source == null)
+						return;
+					owner.OpenNewRow(this, source);
+					// Mono's grid takes the joined record for one more row.
+					if (changed)
+						source.ResetBindings(false);
+					if (error != null)
+						MessageBox.Show(error);
+				});
+			}
+
 			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 			{
+				if (e.KeyCode == Keys.Enter && NewRecord != null && CurrentRow != null && CurrentRow.DataBoundItem == NewRecord)
+				{
+					CloseNewRow();
+					return true;
+				}
 				if (e.KeyCode != Keys.Delete || !AllowUserToDeleteRows || IsCurrentCellInEditMode)
 					return base.ProcessDataGridViewKey(e);
 				List<DataRowView> records = new List<DataRowView>();
 				foreach (DataGridViewRow row in SelectedRows)
-					if (!row.IsNewRow && row.DataBoundItem is DataRowView)
+					if (!row.IsNewRow && row.DataBoundItem is DataRowView && row.DataBoundItem != NewRecord)
 						records.Add((DataRowView)row.DataBoundItem);
-				if (records.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow && CurrentRow.DataBoundItem is DataRowView)
+				if (records.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow && CurrentRow.DataBoundItem is DataRowView && CurrentRow.DataBoundItem != NewRecord)
 					records.Add((DataRowView)CurrentRow.DataBoundItem);
 				foreach (DataRowView record in records)
 				{
