@@ -153,16 +153,6 @@ namespace Janus.Windows.GridEX
 			table.DataTable.RowChanged += OnDataRowChanged;
 			BuildColumns(table);
 			grid.DataSource = source;
-			// The first row added to a list that held only the new-row line becomes current.
-			source.ListChanged += delegate(object sender, ListChangedEventArgs e)
-			{
-				if ((e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.Reset) && source.Count > 1 && source.Current == ((GridView)grid).NewRecord && !grid.IsCurrentCellInEditMode && grid.IsHandleCreated)
-					grid.BeginInvoke((MethodInvoker)delegate
-					{
-						if (source.Count > 1 && source.Current == ((GridView)grid).NewRecord && !grid.IsCurrentCellInEditMode)
-							source.Position = 0;
-					});
-			};
 			OpenNewRow((GridView)grid, source);
 		}
 
