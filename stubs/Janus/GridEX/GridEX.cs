@@ -227,17 +227,6 @@ namespace Janus.Windows.GridEX
 					continue;
 				if (grid.DataSource == null)
 					ApplyFilterIfSet(pair.Key);
-				else if (MissesRows(grid, source))
-				{
-					// Mono's grid drops the first row added to an empty list while it shows a
-					// new-row line, and opens a pending new row in its place.
-					grid.DataSource = null;
-					source.CancelEdit();
-					grid.DataSource = source;
-					ApplyFilterIfSet(pair.Key);
-					if (pair.Key == rootTable)
-						ShowChildRows();
-				}
 				GridView view = (GridView)grid;
 				if (view.NewRecord != null && source.Current == view.NewRecord && source.Count > 1 && !grid.IsCurrentCellInEditMode)
 				{
@@ -248,17 +237,6 @@ namespace Janus.Windows.GridEX
 					OpenNewRow(view, source);
 				}
 			}
-		}
-
-		private static bool MissesRows(DataGridView grid, BindingSource source)
-		{
-			DataView rows = source.List as DataView;
-			if (rows == null || grid.Rows.Count >= rows.Count)
-				return false;
-			foreach (DataRowView row in rows)
-				if (!row.IsNew)
-					return true;
-			return false;
 		}
 
 		private GridEXColumn ColumnOf(object grid, int columnIndex)
@@ -410,7 +388,7 @@ namespace Janus.Windows.GridEX
 		{
 			foreach (DataGridViewRow row in grid.Rows)
 			{
-				DataRowView rowView = row.IsNewRow ? null : row.DataBoundItem as DataRowView;
+				DataRowView rowView = row.DataBoundItem as DataRowView;
 				if (rowView != null && !rowView.IsNew && table.Matches(rowView.Row) == matching)
 					row.Visible = matching;
 			}
@@ -429,7 +407,7 @@ namespace Janus.Windows.GridEX
 				foreach (DataGridViewRow row in rootGrid.Rows)
 				{
 					DataRowView rowView = row.DataBoundItem as DataRowView;
-					if (row.IsNewRow || rowView == null || rowView.IsNew || !row.Visible)
+					if (rowView == null || rowView.IsNew || !row.Visible)
 						continue;
 					TableLayoutPanel card = new TableLayoutPanel();
 					card.ColumnCount = 2;
@@ -642,9 +620,9 @@ namespace Janus.Windows.GridEX
 					return base.ProcessDataGridViewKey(e);
 				List<DataRowView> records = new List<DataRowView>();
 				foreach (DataGridViewRow row in SelectedRows)
-					if (!row.IsNewRow && row.DataBoundItem is DataRowView && row.DataBoundItem != NewRecord)
+					if (row.DataBoundItem is DataRowView && row.DataBoundItem != NewRecord)
 						records.Add((DataRowView)row.DataBoundItem);
-				if (records.Count == 0 && CurrentRow != null && !CurrentRow.IsNewRow && CurrentRow.DataBoundItem is DataRowView && CurrentRow.DataBoundItem != NewRecord)
+				if (records.Count == 0 && CurrentRow != null && CurrentRow.DataBoundItem is DataRowView && CurrentRow.DataBoundItem != NewRecord)
 					records.Add((DataRowView)CurrentRow.DataBoundItem);
 				foreach (DataRowView record in records)
 				{
