@@ -134,17 +134,24 @@ namespace Tests
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["DiagMode"]);
 			Assert.IsAssignableFrom<DataGridViewComboBoxColumn>(devices.Columns["PhysicalLayer"]);
 
-			// The new-row line adds a device when left with a name typed in; left empty, it adds none.
+			// The new-row line takes a device field by field and adds it when left; left empty after
+			// moving between its cells, it adds none.
 			DataTable table = FormTestHelper.Get<DataTable>(main, "DeviceTable");
-			for (int i = 0; i < 2; i++)
+			foreach (string[] typed in new[] { new[] { "RTU3", "7" }, new[] { "", "" } })
 			{
-				devices.CurrentCell = NewLine(devices).Cells["RTUName"];
-				devices.BeginEdit(true);
-				devices.EditingControl.Text = i == 0 ? "RTU3" : "";
+				DataGridViewRow line = NewLine(devices);
+				for (int i = 0; i < typed.Length; i++)
+				{
+					devices.CurrentCell = line.Cells[i == 0 ? "RTUName" : "MasterID"];
+					devices.BeginEdit(true);
+					devices.EditingControl.Text = typed[i];
+					Application.DoEvents();
+				}
 				devices.CurrentCell = devices.Rows[0].Cells["RTUName"];
 				Application.DoEvents();
 			}
 			Assert.Equal(new[] { "RTU1", "RTU2", "RTU3" }, table.Rows.Cast<DataRow>().Select(r => r["RTUName"]));
+			Assert.Equal("7", table.Rows[2]["MasterID"]);
 			Assert.Equal(new[] { "RTU1", "RTU2", "RTU3" }, Shown(devices).Select(r => r.Cells["RTUName"].Value));
 			Assert.NotNull(NewLine(devices));
 		}

@@ -154,6 +154,12 @@ namespace Janus.Windows.GridEX
 			BuildColumns(table);
 			grid.DataSource = source;
 			OpenNewRow((GridView)grid, source);
+			// A cleared table's view drops its pending record: the new-row line opens again.
+			source.ListChanged += delegate(object sender, ListChangedEventArgs e)
+			{
+				if (e.ListChangedType == ListChangedType.Reset)
+					OpenNewRow((GridView)grid, source);
+			};
 		}
 
 		/// <summary>With AllowAddNew, the grid's last row is a pending new record of its DataView;
@@ -565,10 +571,19 @@ namespace Janus.Windows.GridEX
 			public DataRowView NewRecord;
 			public object[] NewValues;
 
+			/// <summary>The row the current cell moves to; mono raises RowLeave on every cell move.</summary>
+			private int enteredRow = -1;
+
+			protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+			{
+				enteredRow = rowIndex;
+				return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			}
+
 			protected override void OnRowLeave(DataGridViewCellEventArgs e)
 			{
 				base.OnRowLeave(e);
-				if (NewRecord != null && e.RowIndex >= 0 && e.RowIndex < Rows.Count && Rows[e.RowIndex].DataBoundItem == NewRecord)
+				if (NewRecord != null && e.RowIndex != enteredRow && e.RowIndex >= 0 && e.RowIndex < Rows.Count && Rows[e.RowIndex].DataBoundItem == NewRecord)
 					CloseNewRow();
 			}
 
