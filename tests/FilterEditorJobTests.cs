@@ -346,6 +346,12 @@ namespace Tests
 			Assert.True(Root.Left >= negate.Right);
 			Assert.Equal("Si:", negate.Text);
 			Assert.Equal("Clic para indicar que la condición debe ser negada", negate.ToolTipText);
+			// The text shows on the button, at the height the editor gives it.
+			using (Bitmap shown = new Bitmap(negate.Width, negate.Height))
+			{
+				negate.DrawToBitmap(shown, new Rectangle(Point.Empty, negate.Size));
+				Assert.Contains(Enumerable.Range(3, negate.Width - 6).SelectMany(x => Enumerable.Range(3, negate.Height - 6).Select(y => shown.GetPixel(x, y))), c => c.GetBrightness() < 0.5f);
+			}
 
 			negate.PerformClick();
 			Assert.Equal("Negación", negate.Text);

@@ -1,5 +1,6 @@
 // Stand-in for Janus.Windows.EditControls.UIButton (the real Janus libraries are not served by
-// any registry): a Windows Forms Button with a tooltip and a horizontal text alignment.
+// any registry): a Windows Forms Button with a tooltip and a horizontal text alignment, whose text
+// shows on a button as low as a line of it.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -24,6 +25,15 @@ namespace Janus.Windows.EditControls
 				showFocusRectangle = value;
 				Invalidate();
 			}
+		}
+
+		/// <summary>
+		/// Mono draws a button's text only when a whole line fits 4 pixels inside each edge; this
+		/// padding undoes that inset, so a button as low as a line of text still shows it.
+		/// </summary>
+		protected override Padding DefaultPadding
+		{
+			get { return new Padding(-4); }
 		}
 
 		protected override bool ShowFocusCues
