@@ -160,6 +160,14 @@ namespace Tests
 			Assert.Equal(silver.ControlColor, editor.controlFillColor);
 			Assert.Equal(silver.BorderColor, editor.controlBorderColor);
 
+			// Custom: the colours come from the custom colour, red ones from red.
+			editor.OfficeColorScheme = OfficeColorScheme.Custom;
+			editor.OfficeCustomColor = Color.Red;
+			Color redFill = editor.controlFillColor, redBorder = editor.controlBorderColor;
+			Assert.True(redFill.R > redFill.G && redFill.G == redFill.B && redBorder.R > redBorder.G);
+			editor.OfficeCustomColor = Color.Blue;
+			Assert.NotEqual(redFill, editor.controlFillColor);
+
 			editor.VisualStyle = VisualStyle.Standard;
 			Assert.Equal(Color.FromArgb(229, 229, 215), editor.controlFillColor);
 			Assert.Equal(SystemColors.ControlDark, editor.controlBorderColor);

@@ -1,6 +1,8 @@
 // Stand-in for the Office 2007 / 2010 scheme information of Janus.Windows.Common (the real Janus
-// libraries are not served by any registry): the control colours of each Office colour scheme.
+// libraries are not served by any registry): the control colours of each Office colour scheme,
+// those of Custom taken from the custom colour.
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Janus.Windows.Common
 {
@@ -30,7 +32,7 @@ namespace Janus.Windows.Common
 
 	public static class Office2007SchemeInformation
 	{
-		/// <summary>Default, Blue and None are Blue.</summary>
+		/// <summary>Default, Blue and None are Blue; Custom darkens the custom colour.</summary>
 		public static Office2007ControlRenderer GetControlRenderer(OfficeColorScheme scheme, Color customColor)
 		{
 			switch (scheme)
@@ -41,6 +43,8 @@ namespace Janus.Windows.Common
 					return new Office2007ControlRenderer(Color.FromArgb(76, 83, 92));
 				case OfficeColorScheme.Olive:
 					return new Office2007ControlRenderer(Color.FromArgb(118, 128, 92));
+				case OfficeColorScheme.Custom:
+					return new Office2007ControlRenderer(ControlPaint.Dark(customColor));
 			}
 			return new Office2007ControlRenderer(Color.FromArgb(101, 147, 207));
 		}
@@ -48,7 +52,7 @@ namespace Janus.Windows.Common
 
 	public static class Office2010SchemeInformation
 	{
-		/// <summary>Default, Blue and None are Blue.</summary>
+		/// <summary>Default, Blue and None are Blue; Custom lightens and darkens the custom colour.</summary>
 		public static Office2010ControlRenderer GetControlRenderer(OfficeColorScheme scheme, Color customColor)
 		{
 			switch (scheme)
@@ -59,6 +63,8 @@ namespace Janus.Windows.Common
 					return new Office2010ControlRenderer(Color.FromArgb(211, 211, 211), Color.FromArgb(98, 98, 98));
 				case OfficeColorScheme.Olive:
 					return new Office2010ControlRenderer(Color.FromArgb(228, 232, 214), Color.FromArgb(144, 153, 114));
+				case OfficeColorScheme.Custom:
+					return new Office2010ControlRenderer(ControlPaint.LightLight(customColor), ControlPaint.Dark(customColor));
 			}
 			return new Office2010ControlRenderer(Color.FromArgb(207, 221, 238), Color.FromArgb(132, 157, 189));
 		}

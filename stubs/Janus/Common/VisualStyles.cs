@@ -13,7 +13,7 @@ namespace Janus.Windows.Common
 {
 	public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005, VS2010 }
 
-	public enum OfficeColorScheme { Default, Blue, Silver, Black, Olive, None }
+	public enum OfficeColorScheme { Default, Blue, Silver, Black, Olive, Custom, None }
 
 	public enum Office2007ColorScheme { Default, Blue, Silver, Black, Olive }
 
