@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Janus.Windows.Common;
@@ -214,8 +215,17 @@ namespace Tests
 			editor.MinSize = new Size(200, 300);
 			Assert.Equal(editor.RowHeight, editor.Height);
 
+			// A row's controls, laid out side by side within the row at the new font.
+			editor.SourceControl = Grid("Tags");
+			editor.CreateFilterCondition();
 			editor.Font = new Font(FontFamily.GenericSansSerif, 20f);
 			Assert.Equal(editor.Font.Height + 14, editor.RowHeight);
+			Application.DoEvents();
+			Control row = editor.Controls.OfType<TransparentTableLayoutPanel>().Single().Controls[0];
+			Control[] controls = row.Controls.Cast<Control>().Where(c => c.Visible).OrderBy(c => c.Left).ToArray();
+			for (int i = 1; i < controls.Length; i++)
+				Assert.True(controls[i - 1].Right <= controls[i].Left);
+			Assert.All(controls, c => Assert.True(c.Bottom <= editor.RowHeight));
 		}
 
 		#endregion

@@ -706,6 +706,16 @@ namespace Janus.Windows.FilterEditor
 		#endregion
 
 		#region Layout and Paint
+		/// <summary>
+		/// The row, laid out first at the default font, is laid out anew in the editor's once its
+		/// controls are created: mono sizes a drop-down to its font only then.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			RefreshRow();
+		}
+
 		private void LayoutContainer()
 		{
 			int rowHeight = host.RowHeight;
