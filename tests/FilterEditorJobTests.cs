@@ -423,18 +423,30 @@ namespace Tests
 		#endregion
 
 		#region Job 20: the built-in text dialog
-		/// <summary>Opens the dialog through DesignHelper and, from a timer, sets the current text of one row and presses a button.</summary>
+		string shownMessage;
+
+		/// <summary>
+		/// Opens the dialog through DesignHelper and, from a timer, sets the current text of one row
+		/// and presses a button; a message box after it is closed, its text kept in shownMessage.
+		/// </summary>
 		DialogResult Customize(BuiltInText id, string text, bool ok)
 		{
 			object shownDefault = null;
+			shownMessage = null;
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
 				if (dialog == null)
 					return;
-				timer.Stop();
+				if (shownDefault != null)
+				{
+					timer.Stop();
+					shownMessage = Get<string>(dialog, "msgbox_text");
+					FormTestHelper.CloseMessageBox(dialog, null);
+					return;
+				}
 				DataGridViewRow row = dialog.Controls.OfType<DataGridView>().Single().Rows[(int)id];
 				shownDefault = row.Cells[1].Value;
 				row.Cells[2].Value = text;
@@ -461,6 +473,12 @@ namespace Tests
 			Customize(BuiltInText.True, "Verdadero", true);
 			Assert.Null(editor.BuiltInTextList.GetUserValue(BuiltInText.True));
 			Assert.Equal("Verdadero", ((ComboBox)ValueEditors(Root)[0]).Items[0].ToString());
+
+			// Disabled with a condition, the editor refuses the text: a message box tells so, the result is Cancel.
+			editor.Enabled = false;
+			Assert.Equal(DialogResult.Cancel, Customize(BuiltInText.True, "Cierto", true));
+			Assert.StartsWith("System.InvalidOperationException", shownMessage);
+			Assert.Null(editor.BuiltInTextList.GetUserValue(BuiltInText.True));
 		}
 		#endregion
 	}

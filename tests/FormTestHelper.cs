@@ -94,7 +94,7 @@ namespace Tests
 			return texts;
 		}
 
-		static void CloseMessageBox(Form box, DialogResult? answer)
+		internal static void CloseMessageBox(Form box, DialogResult? answer)
 		{
 			// Mono's message box buttons carry their answer in their text, not in DialogResult.
 			foreach (Button button in (Button[])box.GetType().GetField("buttons", Any).GetValue(box))

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Janus.Windows.FilterEditor
 {
 	/// <summary>
-	/// Dialog that lists every built-in text with its default and current caption. OK writes the
-	/// edited captions into the list; Cancel leaves the list as it was.
+	/// Dialog that lists every built-in text with its default and current caption. After OK,
+	/// WriteTexts writes the edited captions into the list; Cancel leaves the list as it was.
 	/// </summary>
 	internal class BuiltInTextEditor : Form
 	{
@@ -79,14 +79,12 @@ namespace Janus.Windows.FilterEditor
 		}
 
 		/// <summary>
-		/// Writes the texts once the dialog is hidden after OK: while it is open, mono disables
-		/// the other forms, and a disabled editor with a condition refuses texts.
+		/// Writes the edited texts, called by the one who showed the dialog once it has closed with
+		/// OK (while it is open, mono disables the other forms, and a disabled editor with a
+		/// condition refuses texts); a refusal thus reaches that caller.
 		/// </summary>
-		protected override void OnVisibleChanged(EventArgs e)
+		internal void WriteTexts()
 		{
-			base.OnVisibleChanged(e);
-			if (Visible || DialogResult != DialogResult.OK)
-				return;
 			foreach (DataGridViewRow row in gridTexts.Rows)
 			{
 				BuiltInText id = (BuiltInText)row.Tag;

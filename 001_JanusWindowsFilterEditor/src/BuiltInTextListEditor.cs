@@ -54,6 +54,7 @@ namespace Janus.Windows.FilterEditor
 				    
                     if (result == DialogResult.OK)
 					{
+						ui.WriteTexts();
 						IComponentChangeService componentChangeService = (IComponentChangeService)provider.GetService(typeof(IComponentChangeService));
                         if (componentChangeService != null)
                         {

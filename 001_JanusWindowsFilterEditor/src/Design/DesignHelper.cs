@@ -70,6 +70,8 @@ namespace Janus.Windows.FilterEditor.Design
 		        ui = new BuiltInTextEditor(filterEditor.BuiltInTextList);
 		    	
 		        DialogResult result = ui.ShowDialog();
+		        if (result == DialogResult.OK)
+		            ui.WriteTexts();
 
                 // Disposed here and nulled so the finally block does not dispose it twice.
                 ui.Dispose();
