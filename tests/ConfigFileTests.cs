@@ -120,9 +120,9 @@ namespace Tests
 			Assert.Equal(saved.Select(v => v.Key + "=" + v.Value), Values().Select(v => v.Key + "=" + v.Value));
 			Assert.Equal(file, C<TextBox>("txtCfgName").Text);
 			// The device grid shows its new-row line again, and the current device's blocks.
-			DataGridView[] grids = new[] { "rootGrid", "childGrid1" }.Select(n => (DataGridView)C<GridEX>("gridEX1Device").Controls.Find(n, true)[0]).ToArray();
-			Assert.Equal(new object[] { "RTU1", "RTU2", DBNull.Value }, grids[0].Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RTUName"].Value));
-			Assert.Equal(new object[] { "MAIN.RTU1_a", "MAIN.RTU1_b", DBNull.Value }, grids[1].Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TagName"].Value));
+			GridEX grid = C<GridEX>("gridEX1Device");
+			Assert.Equal(new object[] { "RTU1", "RTU2", DBNull.Value }, GridFormTests.Rows(grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RTUName"].Value));
+			Assert.Equal(new object[] { "MAIN.RTU1_a", "MAIN.RTU1_b", DBNull.Value }, GridFormTests.Rows(grid, "childGrid1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TagName"].Value));
 		}
 
 		/// <summary>A file with only the required attributes; Slave3 lacks MasterIP when told.</summary>

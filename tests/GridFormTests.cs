@@ -25,7 +25,7 @@ namespace Tests
 				form.Dispose();
 		}
 
-		static DataGridView Rows(GridEX grid, string name = "rootGrid")
+		internal static DataGridView Rows(GridEX grid, string name = "rootGrid")
 		{
 			return (DataGridView)grid.Controls.Find(name, true)[0];
 		}
