@@ -85,7 +85,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Save_WithAName_WritesTheConfigurationThere()
+		public void Save_WithAName_WritesTheConfigurationThere_AndAFailedWriteIsNotToldAsSaved()
 		{
 			string file = Path.Combine(dir, "named.xml");
 			C<TextBox>("txtCfgName").Text = file;
@@ -98,6 +98,12 @@ namespace Tests
 			Assert.Equal(new[] { "Controller", "Slave1", "Slave2", "Slave3", "Slave4", "Slave5", "Slave6", "Slave7", "Variations", "Tags", "DNPM" },
 				doc.DocumentElement.ChildNodes.Cast<System.Xml.XmlNode>().Select(n => n.Name));
 			Assert.Equal(".DNP3_a", doc.SelectSingleNode("/velvatixDNP3Cfg/Tags/Tag/@TagName").Value);
+
+			// A file that cannot be written shows its error alone.
+			C<TextBox>("txtCfgName").Text = Path.Combine(dir, "missing", "named.xml");
+			List<string> texts = Click("saveToolStripMenuItem", DialogResult.OK, DialogResult.OK);
+			Assert.Single(texts);
+			Assert.DoesNotContain("Configuration Saved", texts[0]);
 		}
 
 		[Fact]

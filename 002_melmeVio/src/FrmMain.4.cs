@@ -808,6 +808,10 @@ namespace melmeVio
                 // Only WebException is caught here.
                 MessageBox.Show(e1.Message);
             }
+            finally
+            {
+                pWebClient.Dispose();
+            }
         }
 
 

@@ -371,8 +371,8 @@ namespace melmeVio
 
         private void saveConfigurationToFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // With no configuration name, the user picks a file. The chosen path is not written
-            // back to txtCfgName, so the next save asks again.
+            // With no configuration name, the user picks a file. SaveCfg writes the saved path to
+            // txtCfgName, so the next save goes there without asking.
             if (txtCfgName.Text == "")
             {
                 sfd.FileName = "";
@@ -380,14 +380,14 @@ namespace melmeVio
                 // An empty FileName means no file was chosen, so nothing is saved.
                 if (sfd.FileName != "")
                 {
-                    SaveCfg(sfd.FileName);
-                    MessageBox.Show("Configuration Saved at " + sfd.FileName);
+                    if (SaveCfg(sfd.FileName))
+                        MessageBox.Show("Configuration Saved at " + sfd.FileName);
                 }
             }
             else
             {
-                SaveCfg(txtCfgName.Text);
-                MessageBox.Show("Configuration Saved at " + txtCfgName.Text);
+                if (SaveCfg(txtCfgName.Text))
+                    MessageBox.Show("Configuration Saved at " + txtCfgName.Text);
             }
         }
     }

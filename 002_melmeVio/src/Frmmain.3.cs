@@ -16,15 +16,17 @@ namespace melmeVio
         /// This writes the whole form state to an XML file at pcfgFullPath. The order is
         /// Controller, Slave1 to Slave7, Variations, Tags, DNPM, then one RTUn element per device,
         /// each followed by its mTagn blocks, all under the root velvatixDNP3Cfg.
+        /// Returns false when writing failed.
         /// </summary>
-        void SaveCfg(string pcfgFullPath)
+        bool SaveCfg(string pcfgFullPath)
         {
+            XmlTextWriter tw = null;
             try
             {
                 // FileMode.Create replaces any existing file, so an earlier configuration at this
                 // path is truncated as soon as writing starts. Passing null as the encoding makes
                 // the writer use UTF-8.
-                XmlTextWriter tw = new XmlTextWriter(new FileStream(pcfgFullPath, FileMode.Create), null);
+                tw = new XmlTextWriter(new FileStream(pcfgFullPath, FileMode.Create), null);
 
                 tw.Formatting = System.Xml.Formatting.Indented;
                 tw.Indentation = 5;
@@ -424,12 +426,16 @@ namespace melmeVio
                 // The path is shown as the current configuration only after the file has closed
                 // without an error.
                 txtCfgName.Text = pcfgFullPath;
+                return true;
             }
             catch (Exception ex)
             {
-                // Any failure while writing is shown only as a message box. Elements written
-                // before the failure stay in the file on disk.
+                // A failure while writing closes the writer, so the file is released, shows the
+                // message and returns false. Elements written before the failure stay in the file.
+                if (tw != null)
+                    tw.Close();
                 MessageBox.Show(ex.Message);
+                return false;
             }
         }
 
