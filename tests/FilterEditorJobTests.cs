@@ -187,6 +187,46 @@ namespace Tests
 			Assert.Equal(new[] { "Id", "Cliente", "Importe", "Discount", "Date", "Paid" }, Texts(menu.Items));
 			editor.MenuTableFields.Close();
 		}
+
+		/// <summary>A table whose two fields are bound to one data member.</summary>
+		class OneMemberTable : IJanusTable
+		{
+			class Field : IJanusField
+			{
+				public string Key { get; set; }
+				public string DataMember { get { return "Name"; } }
+				public string DisplayName { get { return Key; } }
+				public string FilterEditorDisplayName { get { return ""; } }
+				public FilterEditType FilterEditType { get { return FilterEditType.Default; } }
+				public FilterEditType DefaultFilterEditType { get { return FilterEditType.TextBox; } }
+				public Type DataType { get { return typeof(string); } }
+				public bool HasValueList { get { return false; } }
+				public IJanusValueItemCollection ValueList { get { return null; } }
+				public IJanusTable Table { get; set; }
+				public Image GetDisplayImage() { return null; }
+			}
+
+			public string Key { get { return "People"; } }
+			public string DataMember { get { return "People"; } }
+			public string TableCaption { get { return "People"; } }
+			public IJanusTable ParentTable { get { return null; } }
+			public IEnumerable<IJanusField> Fields { get { return new[] { new Field { Key = "Name", Table = this }, new Field { Key = "NameShown", Table = this } }; } }
+			public IList<IJanusTable> ChildTables { get { return new List<IJanusTable>(); } }
+			public JanusConditionBase FilterCondition { get; set; }
+			public IJanusCondition CreateCondition() { return new JanusConditionBase(); }
+			public event EventHandler ColumnsChanged { add { } remove { } }
+			public event EventHandler FilterConditionChanged { add { } remove { } }
+		}
+
+		[Fact]
+		public void FieldMenu_FieldsOfOneDataMember_GetKeysOfTheirOwn()
+		{
+			using (FilterEditor own = new FilterEditor())
+			{
+				own.Table = new OneMemberTable();
+				Assert.Equal(new[] { "Name", "Name1" }, own.MenuTableFields.Commands.Cast<Janus.Windows.UI.CommandBars.UICommand>().Select(c => c.Key));
+			}
+		}
 		#endregion
 
 		#region Job 15: condition rows

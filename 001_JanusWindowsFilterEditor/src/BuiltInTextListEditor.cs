@@ -61,7 +61,7 @@ namespace Janus.Windows.FilterEditor
                             // Raising changing then changed marks the component dirty so the
                             // designer serializes the edited captions; on Cancel no notification
                             // is sent.
-                            PropertyDescriptor propDescriptor = TypeDescriptor.GetProperties(this)["BuiltInTextList"];
+                            PropertyDescriptor propDescriptor = TypeDescriptor.GetProperties(context.Instance)["BuiltInTextList"];
                             componentChangeService.OnComponentChanging(context.Instance, propDescriptor);
 						    componentChangeService.OnComponentChanged(context.Instance, propDescriptor, "", ((FilterEditor)context.Instance).BuiltInTextsData);
                         }

@@ -99,13 +99,20 @@ namespace Janus.Windows.FilterEditor
 				if (components != null)
 					components.Dispose();
 			
-			disposing = true;
+			// Called from the finalizer, only the base class is released; the managed teardown
+			// below runs on an explicit Dispose.
+			if (!disposing)
+			{
+				base.Dispose(disposing);
+				return;
+			}
 			VisualStyleManager.RemoveListener(this);
 
 			if (filterEditorCommandManager != null)
 				filterEditorCommandManager.Dispose();
 			
 			SourceControl = null;
+			Table = null;
 			
 			// The private manager is disposed and nulled before VisualStyleManager is set to null.
 			// The setter's fallback from null to the private manager then finds null, so the base
@@ -772,16 +779,15 @@ namespace Janus.Windows.FilterEditor
             {
                 if (table != value)
                 {
+                    // Validation happens before the old table's handlers are detached, so a
+                    // rejected value leaves the editor on the old table, still following it.
+                    if (!IsValid(value))
+						throw new ArgumentException("The FilterEditor's Table property can only be set to the table that defines the SourceControl property or its child tables.");
                     if (table != null)
                     {
                         table.ColumnsChanged -= new EventHandler(table_ColumnsChanged);
                         table.FilterConditionChanged -= OnTableFilterConditionChanged;
                     }
-                    // Validation happens before the new table is stored. A rejected value throws
-                    // after the old table's handlers were already detached, while the table field
-                    // still holds the old table.
-                    if (!IsValid(value))
-						throw new ArgumentException("The FilterEditor's Table property can only be set to the table that defines the SourceControl property or its child tables.");
 					RecreateContextMenu(false);
 					// Cleared while table still holds the old value; the editor's own condition is
 					// then taken from the new table below.
@@ -1310,7 +1316,7 @@ namespace Janus.Windows.FilterEditor
             // it must be the source's root table, a direct child of it, or reachable from the root
             // through the ParentTable chain.
             return (this.table == null || this.sourceControl == null ||
-                table == this.sourceControl.RootTable || table.ParentTable == this.sourceControl.RootTable || table.ParentTable != null && IsValid(table.ParentTable));
+                table == this.sourceControl.RootTable || table != null && (table.ParentTable == this.sourceControl.RootTable || table.ParentTable != null && IsValid(table.ParentTable)));
         }
 
         /// <summary>
@@ -1347,10 +1353,11 @@ namespace Janus.Windows.FilterEditor
                     if (commandKey == null || commandKey.Length == 0)
                         commandKey = "command";
                     int i = 1;
-                    // Keys must be unique among the top-level menu commands. A clash appends a
-                    // counter to DataMember: a DataMember "Name" gives "Name1", "Name2" and so on.
+                    // Keys must be unique among the top-level menu commands and the fields gathered
+                    // so far. A clash appends a counter to DataMember: a DataMember "Name" gives
+                    // "Name1", "Name2" and so on.
                     // An empty DataMember yields keys "1", "2" and so on.
-                    while (menuTableFields.Commands.Contains(commandKey) || columnsCommand.Contains(newCommand))
+                    while (menuTableFields.Commands.Contains(commandKey) || ContainsKey(columnsCommand, commandKey))
                     {
                         commandKey = column.DataMember + i.ToString();
                         i++;
@@ -1396,7 +1403,7 @@ namespace Janus.Windows.FilterEditor
                         commandKey = "relation";
 
                     int i = 1;
-                    while (menuTableFields.Commands.Contains(commandKey) || columnsCommand.Contains(relationCommand))
+                    while (menuTableFields.Commands.Contains(commandKey) || ContainsKey(columnsCommand, commandKey))
                     {
                         commandKey = relation.DataMember + i.ToString();
                         i++;
@@ -1419,6 +1426,19 @@ namespace Janus.Windows.FilterEditor
                     menuCommands.Add(relationCommand);
                 }
             }
+        }
+
+        /// <summary>
+        /// True when one of the commands has the key.
+        /// </summary>
+        private static bool ContainsKey(ArrayList commands, string key)
+        {
+            foreach (UICommand command in commands)
+            {
+                if (command.Key == key)
+                    return true;
+            }
+            return false;
         }
 
         #region Layout
