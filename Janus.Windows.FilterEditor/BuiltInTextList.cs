@@ -142,8 +142,7 @@ namespace Janus.Windows.FilterEditor
 		/// </summary>
 		internal string GetDefaultValue(BuiltInText textID)
 		{
-			int textIndex = (int) textID;
-			return defaultValue[textIndex];
+			return defaultValue[(int) textID];
 		}
 
 		/// <summary>
@@ -152,9 +151,7 @@ namespace Janus.Windows.FilterEditor
 		/// </summary>
 		internal string GetUserValue(BuiltInText textID)
 		{
-			int textIndex = (int) textID;
-			string userText = this.userValue[textIndex];
-			return userText;
+			return this.userValue[(int) textID];
 		}
 
 		/// <summary>
@@ -166,8 +163,7 @@ namespace Janus.Windows.FilterEditor
             {
                 throw new InvalidEnumArgumentException();
             }
-			int textIndex = (int) textID;
-			userValue[textIndex] = null;
+			userValue[(int) textID] = null;
 		}
 
 		/// <summary>
@@ -337,7 +333,7 @@ namespace Janus.Windows.FilterEditor
 		/// <summary>
 		/// Writes only overridden captions, keyed by enum member name; defaults are never stored.
 		/// </summary>
-		void IJanusXmlLayoutsSupport.Serialize(JanusLayoutWriter info)
+		void IJanusXmlLayoutsSupport.Serialize(JanusLayoutWriter writer)
 		{
 			int items = Enum.GetNames(typeof(BuiltInText)).Length;
 			for (int textIndex=0; textIndex < items; textIndex++)
@@ -345,7 +341,7 @@ namespace Janus.Windows.FilterEditor
 				if (userValue[textIndex] != null)
 				{
 					BuiltInText textId = (BuiltInText) textIndex;
-					info.AddValue(textId.ToString(), userValue[textIndex]);
+					writer.AddValue(textId.ToString(), userValue[textIndex]);
 				}
 			}
 		}

@@ -5,7 +5,6 @@ namespace Janus.Windows.FilterEditor
 	/// Between.
 	/// </summary>
 	internal enum EditFilterValue
-		:int
 	{
 		Value1 = 0,
 		Value2 = 1,

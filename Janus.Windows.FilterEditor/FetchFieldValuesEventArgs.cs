@@ -48,7 +48,7 @@ namespace Janus.Windows.FilterEditor
 
 		#endregion
 
-		#region Public Indexer Properties
+		#region Public Properties
 
 		public TriState HasValueList
 		{

@@ -40,11 +40,11 @@ namespace Janus.Windows.FilterEditor
 		internal Color controlBorderColor;
 		internal Color controlFillColor;
 		private bool autoApply;
-		private bool autoSize;
-		private JanusColorScheme backupColorScheme;
+		private bool automaticHeightResize;
+		private JanusColorScheme currentColorScheme;
 		private UIContextMenu menuAddCondition;
 		private UIContextMenu menuTableFields;
-		private bool showFiltering;
+		private bool filterConditionOperators;
 		private bool sortAlphabetically = true;
 		private bool showChildTables = true;
 		private ISupportFilterEditor sourceControl;
@@ -58,7 +58,7 @@ namespace Janus.Windows.FilterEditor
 		private ConditionOperator defaultConditionOperator;
 		private int editControlWidth;
 		private bool useNegateButton;
-		private bool usePromptField;
+		private bool allowFilterByFieldValue;
 		private int rowHeight;
 
 		private static readonly object FilterConditionChangedEvent = new object();
@@ -127,7 +127,7 @@ namespace Janus.Windows.FilterEditor
 			
 			if (containerHostPanel != null)
 			{
-				containerHostPanel.MouseUp -= new MouseEventHandler(OnCommandManager_MouseDown);
+				containerHostPanel.MouseUp -= new MouseEventHandler(containerHostPanel_MouseUp);
 				containerHostPanel = null;
 			}
 			filterEditorCommandManager = null;
@@ -273,13 +273,13 @@ namespace Janus.Windows.FilterEditor
         {
             get
             {
-                return autoSize;
+                return automaticHeightResize;
             }
             set
             {
-                if (autoSize != value)
+                if (automaticHeightResize != value)
                 {
-                    autoSize = value;
+                    automaticHeightResize = value;
                     if (value)
                         UpdateAutomaticSize();
                 }
@@ -470,8 +470,8 @@ namespace Janus.Windows.FilterEditor
 
         internal JanusColorScheme CurrentColorScheme
         {
-            get { return backupColorScheme; }
-            set { backupColorScheme = value; }
+            get { return currentColorScheme; }
+            set { currentColorScheme = value; }
         }
 
         internal void UpdateColors()
@@ -660,14 +660,14 @@ namespace Janus.Windows.FilterEditor
         [EditorBrowsable(EditorBrowsableState.Never)]
         public bool FilterConditionOperators
         {
-            get { return showFiltering; }
+            get { return filterConditionOperators; }
             set
             {
-                if (showFiltering != value)
+                if (filterConditionOperators != value)
                 {
-                    showFiltering = value;
+                    filterConditionOperators = value;
                     // Kept for compatibility: true maps to the Default operator set, false to All.
-                    if (showFiltering)
+                    if (filterConditionOperators)
                         this.AvailableConditionOperators = AvailableConditionOperators.Default;
                     else
                         this.AvailableConditionOperators = AvailableConditionOperators.All;
@@ -802,9 +802,9 @@ namespace Janus.Windows.FilterEditor
                         // table never hold the same condition object.
                         if (table.FilterCondition != null)
                         {
-                            JanusConditionBase fc = (JanusConditionBase)table.FilterCondition.FilterCondition;
+                            JanusConditionBase fc = table.FilterCondition.FilterCondition;
                             if (fc != null)
-                                FilterCondition = (fc as ICloneable).Clone() as IJanusCondition;
+                                FilterCondition = fc.Clone() as IJanusCondition;
                         }
                         else
                             InitializeFilterCondition();
@@ -881,9 +881,9 @@ namespace Janus.Windows.FilterEditor
                     // the editor is cleared.
                     if (Table.FilterCondition != null)
                     {
-                        JanusConditionBase fc = (JanusConditionBase)table.FilterCondition.FilterCondition;
+                        JanusConditionBase fc = table.FilterCondition.FilterCondition;
                         if (fc != null)
-                            FilterCondition = (fc as ICloneable).Clone() as IJanusCondition;
+                            FilterCondition = fc.Clone() as IJanusCondition;
                     }
                     else
                         FilterCondition = null;
@@ -933,8 +933,7 @@ namespace Janus.Windows.FilterEditor
                 // the negate button, uses the filterCondition field instead.
                 if (filterCondition != null)
                 {
-                    JanusConditionBase cb = (JanusConditionBase)filterCondition;
-                    return (cb as ICloneable).Clone() as IJanusCondition;
+                    return ((JanusConditionBase)filterCondition).Clone() as IJanusCondition;
                 }
                 return filterCondition;
             }
@@ -1135,12 +1134,12 @@ namespace Janus.Windows.FilterEditor
         [Description("Specifies whether the user can choose another field to compare the value in the FilterCondition")]
         public bool AllowFilterByFieldValue
         {
-            get { return usePromptField; }
+            get { return allowFilterByFieldValue; }
             set
             {
-                if (usePromptField != value)
+                if (allowFilterByFieldValue != value)
                 {
-                    usePromptField = value;
+                    allowFilterByFieldValue = value;
                     UpdateLayout();
                 }
             }
@@ -1226,19 +1225,19 @@ namespace Janus.Windows.FilterEditor
         }
         #endregion
 
-        private void OnCommandManager_MouseDown(object sender, MouseEventArgs e)
+        private void containerHostPanel_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && filterCondition == null && Table != null)
                 ContextMenu.Show(this);
         }
 
-        internal void FilterConditionContainer_SizeChanged(object sender, EventArgs e)
+        internal void rootContainer_MinimumSizeChanged(object sender, EventArgs e)
         {
             FilterConditionContainer container = sender as FilterConditionContainer;
             if (container != null)
                 MinSize = new Size(container.MinimumSize.Width + 16, container.MinimumSize.Height + 16);
             else
-                MinSize = new Size(0, 0);
+                MinSize = Size.Empty;
         }
 
         private void buttonNegate_Click(object sender, EventArgs e)
@@ -1279,7 +1278,7 @@ namespace Janus.Windows.FilterEditor
             this.editControlWidth = 150;
             this.builtInTexts = new BuiltInTextList(this);
 
-            this.showFiltering = true;
+            this.filterConditionOperators = true;
             this.availableLogicalOperators = AvailableLogicalOperators.And | AvailableLogicalOperators.AndNot | AvailableLogicalOperators.Or | AvailableLogicalOperators.OrNot;
             this.availableConditionOperators = AvailableConditionOperators.Default;
             this.defaultConditionOperator = ConditionOperator.Equal;
@@ -1290,7 +1289,7 @@ namespace Janus.Windows.FilterEditor
             this.containerHostPanel = new TransparentTableLayoutPanel();
             // The host panel covers the control's surface, so its mouse-up is routed to the same
             // handler that offers the Add Condition menu.
-            this.containerHostPanel.MouseUp += new MouseEventHandler(this.OnCommandManager_MouseDown);
+            this.containerHostPanel.MouseUp += new MouseEventHandler(this.containerHostPanel_MouseUp);
             this.containerHostPanel.ColumnCount = 1;
             this.containerHostPanel.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.ChildControl = containerHostPanel;
@@ -1376,8 +1375,7 @@ namespace Janus.Windows.FilterEditor
             // separator and the child-table submenus.
             if (sortAlphabetically)
             {
-                UICommandTextComparer verticalFlowLayoutCommandSorter = new UICommandTextComparer();
-                columnsCommand.Sort(verticalFlowLayoutCommandSorter);
+                columnsCommand.Sort(new UICommandTextComparer());
             }
 
             foreach (UICommand newCommand in columnsCommand)
@@ -1418,8 +1416,7 @@ namespace Janus.Windows.FilterEditor
 
                 if (sortAlphabetically)
                 {
-                    UICommandTextComparer verticalFlowLayoutCommandSorter = new UICommandTextComparer();
-                    relationsCommand.Sort(verticalFlowLayoutCommandSorter);
+                    relationsCommand.Sort(new UICommandTextComparer());
                 }
                 foreach (UICommand relationCommand in relationsCommand)
                 {
@@ -1445,7 +1442,7 @@ namespace Janus.Windows.FilterEditor
 
         private void UpdateAutomaticSize()
         {
-            if (autoSize)
+            if (automaticHeightResize)
             {
                 // Height never drops below one row. For example, MinSize.Height 10 with rowHeight
                 // 29 gives Height 29.
@@ -1539,25 +1536,25 @@ namespace Janus.Windows.FilterEditor
             buttonNegate.Margin = new Padding(8, 13, 0, 0);
             buttonNegate.Click += new EventHandler(buttonNegate_Click);
 
-            string assertText = this.builtInTexts[BuiltInText.NegationText];
-            string negateText = this.builtInTexts[BuiltInText.AssertConditionText];
+            string negationText = this.builtInTexts[BuiltInText.NegationText];
+            string assertConditionText = this.builtInTexts[BuiltInText.AssertConditionText];
             // The button shows the label for the current state: NegationText when negated,
             // AssertConditionText otherwise.
             if (filterCondition != null && filterCondition.Negation)
             {
-                buttonNegate.Text = assertText;
+                buttonNegate.Text = negationText;
                 buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.AssertTooltip];
             }
             else
             {
-                buttonNegate.Text = negateText;
+                buttonNegate.Text = assertConditionText;
                 buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.NegateTooltip];
             }
 
             // The column is as wide as the wider of the two labels plus 14, so toggling negation
             // never resizes the layout.
-            int width = TextRenderer.MeasureText(assertText, this.Font).Width + 14;
-            width = System.Math.Max(TextRenderer.MeasureText(negateText, this.Font).Width + 14, width);
+            int width = TextRenderer.MeasureText(negationText, this.Font).Width + 14;
+            width = System.Math.Max(TextRenderer.MeasureText(assertConditionText, this.Font).Width + 14, width);
             // The button takes column 0. DestroyNegateButton removes that same first column style,
             // so the two calls must stay paired.
             containerHostPanel.ColumnStyles.Insert(0, new ColumnStyle(SizeType.Absolute, width));
@@ -1573,7 +1570,7 @@ namespace Janus.Windows.FilterEditor
             {
                 // Detach before disposing so the old container's size changes no longer drive
                 // MinSize.
-                rootContainer.MinimumSizeChanged -= new EventHandler(FilterConditionContainer_SizeChanged);
+                rootContainer.MinimumSizeChanged -= new EventHandler(rootContainer_MinimumSizeChanged);
                 rootContainer.Dispose();
                 rootContainer = null;
             }
@@ -1584,31 +1581,31 @@ namespace Janus.Windows.FilterEditor
             {
                 // The left margin is 8, or 5 when the negate button occupies the first column next
                 // to the condition.
-                int i = 8;
+                int leftMargin = 8;
                 if (useNegateButton)
                 {
                     if (buttonNegate == null)
                         CreateNegateButton();
                     else
                     {
-                        string assertText = this.builtInTexts[BuiltInText.NegationText];
-                        string negateText = this.builtInTexts[BuiltInText.AssertConditionText];
+                        string negationText = this.builtInTexts[BuiltInText.NegationText];
+                        string assertConditionText = this.builtInTexts[BuiltInText.AssertConditionText];
                         if (filterCondition != null && filterCondition.Negation)
                         {
-                            buttonNegate.Text = assertText;
+                            buttonNegate.Text = negationText;
                             buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.AssertTooltip];
                         }
                         else
                         {
-                            buttonNegate.Text = negateText;
+                            buttonNegate.Text = assertConditionText;
                             buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.NegateTooltip];
                         }
                     }
-                    i = 5;
+                    leftMargin = 5;
                 }
 
                 rootContainer = new FilterConditionContainer(this, filterCondition, 0);
-                rootContainer.Margin = new Padding(i, 8, 8, 0);
+                rootContainer.Margin = new Padding(leftMargin, 8, 8, 0);
                 rootContainer.Dock = DockStyle.Top;
 
                 // The condition always goes into the last column, after the negate button when it
@@ -1616,8 +1613,8 @@ namespace Janus.Windows.FilterEditor
                 containerHostPanel.Controls.Add(rootContainer, containerHostPanel.ColumnCount - 1, 0);
 
                 // Syncs MinSize with the new container once before listening for later changes.
-                FilterConditionContainer_SizeChanged(rootContainer, EventArgs.Empty);
-                rootContainer.MinimumSizeChanged += new EventHandler(FilterConditionContainer_SizeChanged);
+                rootContainer_MinimumSizeChanged(rootContainer, EventArgs.Empty);
+                rootContainer.MinimumSizeChanged += new EventHandler(rootContainer_MinimumSizeChanged);
             }
             else
                 DestroyNegateButton();
@@ -1653,23 +1650,23 @@ namespace Janus.Windows.FilterEditor
         {
             if (buttonNegate != null)
             {
-                string assertText = this.builtInTexts[BuiltInText.NegationText];
-                string negateText = this.builtInTexts[BuiltInText.AssertConditionText];
+                string negationText = this.builtInTexts[BuiltInText.NegationText];
+                string assertConditionText = this.builtInTexts[BuiltInText.AssertConditionText];
                 if (filterCondition != null && filterCondition.Negation)
                 {
-                    buttonNegate.Text = assertText;
+                    buttonNegate.Text = negationText;
                     buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.AssertTooltip];
                 }
                 else
                 {
-                    buttonNegate.Text = negateText;
+                    buttonNegate.Text = assertConditionText;
                     buttonNegate.ToolTipText = this.builtInTexts[BuiltInText.NegateTooltip];
                 }
                 
 				// Recomputed because the texts may have changed. Column 0 holds the button while
 				// it exists.
-				int width = TextRenderer.MeasureText(assertText, this.Font).Width + 14;
-				width = System.Math.Max(TextRenderer.MeasureText(negateText, this.Font).Width + 14, width);
+				int width = TextRenderer.MeasureText(negationText, this.Font).Width + 14;
+				width = System.Math.Max(TextRenderer.MeasureText(assertConditionText, this.Font).Width + 14, width);
 				containerHostPanel.ColumnStyles[0].Width = width;
             }
             if (rootContainer != null)

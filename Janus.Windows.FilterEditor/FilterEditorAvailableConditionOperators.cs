@@ -19,13 +19,11 @@ using Janus.Data;
 namespace Janus.Windows.FilterEditor
 {
 	/// <summary>
-	/// Bit flags combinable with OR; Default (0) selects none explicitly, and All is every bit from
-	/// Equal through NoneOf, for example 65536 + 131072 - 1 + 65536 ... summing to 262143 = 2^18 -
-	/// 1.
+	/// Bit flags combinable with OR; Default (0) selects none explicitly, and All (262143 = 2^18 - 1)
+	/// sets every bit from Equal through NoneOf.
 	/// </summary>
 	[Flags]
 	public enum AvailableConditionOperators
-		:int
 	{
 		Default = 0,
 		Equal = 1,
@@ -54,7 +52,6 @@ namespace Janus.Windows.FilterEditor
 	/// </summary>
 	[Flags]
     public enum AvailableLogicalOperators
-		:int
 	{
 		And = 1,
 		AndNot = 2,

@@ -209,7 +209,7 @@ namespace Janus.Windows.FilterEditor
             }
         }
 
-		#region Brand Extenders
+		#region Office color scheme conversion
 
 		/// <summary>
 		/// Unmapped schemes map to None.

@@ -30,26 +30,26 @@ namespace Janus.Windows.FilterEditor.Design
         /// Cached tri-state: null until the first probe, then the load result is reused on every
         /// later call.
         /// </summary>
-        private static bool? _junusDesignerExists = null;
+        private static bool? _janusDesignerExists = null;
 
         internal static void CheckJanusDesignerExists()
         {
-            if (_junusDesignerExists == null)
+            if (_janusDesignerExists == null)
             {
                 try
                 {
                     // Any load failure, of whatever kind, is treated as the designer assembly
                     // being absent.
-                    Assembly asm = Assembly.Load("Janus.Windows.GridEX.Design.v5, version=5.0.0.0, Culture=neutral, PublicKeyToken=3b2381854b91d743");
-                    _junusDesignerExists = true;
+                    Assembly.Load("Janus.Windows.GridEX.Design.v5, version=5.0.0.0, Culture=neutral, PublicKeyToken=3b2381854b91d743");
+                    _janusDesignerExists = true;
                 }
                 catch 
                 {
-                    _junusDesignerExists = false;
+                    _janusDesignerExists = false;
                 }
             }
 
-            if (!_junusDesignerExists.Value)
+            if (!_janusDesignerExists.Value)
             {
                 throw new Exception("File 'Janus.Windows.FilterEditor.Design.dll' has not been found in the folder of 'Janus.Windows.FilterEditor.dll'.");
             }
