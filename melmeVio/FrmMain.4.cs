@@ -624,15 +624,15 @@ namespace melmeVio
                 foreach (XmlNode pXmlNode in XmlDoc.GetElementsByTagName("Tag"))
                 {
                     Boolean Active = Boolean.Parse(pXmlNode.Attributes["Active"].Value);
-                    String TagName = (String)pXmlNode.Attributes["TagName"].Value;
+                    String TagName = pXmlNode.Attributes["TagName"].Value;
                     // The tag comment is never read from the file; rows always start with an empty
                     // comment.
                     String TagComment = "";
-                    String Type = (String)pXmlNode.Attributes["Type"].Value;
+                    String Type = pXmlNode.Attributes["Type"].Value;
                     Int64 Group = Int64.Parse(pXmlNode.Attributes["Group"].Value);
                     Int64 GroupOffset = Int64.Parse(pXmlNode.Attributes["GroupOffset"].Value);
                     Int64 Grouplen = Int64.Parse(pXmlNode.Attributes["Grouplen"].Value);
-                    String DNPType = (String)pXmlNode.Attributes["DNPType"].Value;
+                    String DNPType = pXmlNode.Attributes["DNPType"].Value;
                     int DNPClass = int.Parse(pXmlNode.Attributes["DNPClass"].Value);
                     int DNPAddress = int.Parse(pXmlNode.Attributes["DNPAddress"].Value);
                     // The values are positional and must match TagTable's column order.
@@ -752,31 +752,31 @@ namespace melmeVio
                                SdataLoggingPath,SdataDiagMode,
                                Boolean.Parse(pXmlNode.Attributes["Enable"].Value));
                         //read Block tag list
-                        foreach (XmlNode ABXNode in XmlDoc.GetElementsByTagName("mTag"+i.ToString()))
+                        foreach (XmlNode blockNode in XmlDoc.GetElementsByTagName("mTag"+i.ToString()))
                         {
                             // A missing or empty DNPAddressSlave is stored as "0"; any other text
                             // is stored unchecked.
                             string DNPAddressSlave = "0";
-                            if (ABXNode.Attributes["DNPAddressSlave"] != null )
+                            if (blockNode.Attributes["DNPAddressSlave"] != null )
                             {
-                                if (ABXNode.Attributes["DNPAddressSlave"].Value == "")
+                                if (blockNode.Attributes["DNPAddressSlave"].Value == "")
                                 {
                                     DNPAddressSlave = "0";
                                 }
                                 else
                                 {
-                                    DNPAddressSlave = ABXNode.Attributes["DNPAddressSlave"].Value;
+                                    DNPAddressSlave = blockNode.Attributes["DNPAddressSlave"].Value;
                                 }
                             }
                             // The values are positional, in BlockTable column order: RTUName,
                             // TagName, TagComment, Type, Group, GroupOffset, Grouplen, DNPType,
                             // DNPAddress, DNPAddressSlave. Each tag row is tied to its RTU by
                             // name, not by index.
-                            BlockTable.Rows.Add(pXmlNode.Attributes["RTUName"].Value,ABXNode.Attributes["TagName"].Value
-                                                    ,ABXNode.Attributes["TagComment"].Value,
-                                                    ABXNode.Attributes["Type"].Value, ABXNode.Attributes["Group"].Value,
-                                                    ABXNode.Attributes["GroupOffset"].Value, ABXNode.Attributes["Grouplen"].Value,
-                                                    ABXNode.Attributes["DNPType"].Value, ABXNode.Attributes["DNPAddress"].Value,
+                            BlockTable.Rows.Add(pXmlNode.Attributes["RTUName"].Value,blockNode.Attributes["TagName"].Value
+                                                    ,blockNode.Attributes["TagComment"].Value,
+                                                    blockNode.Attributes["Type"].Value, blockNode.Attributes["Group"].Value,
+                                                    blockNode.Attributes["GroupOffset"].Value, blockNode.Attributes["Grouplen"].Value,
+                                                    blockNode.Attributes["DNPType"].Value, blockNode.Attributes["DNPAddress"].Value,
                      DNPAddressSlave);
 
                         }
@@ -799,7 +799,7 @@ namespace melmeVio
             {
                 // Uploads the file on disk named in txtCfgName to the controller's FTP root as
                 // dnpscfg.xml. Edits in the form that were not saved to that file are not sent.
-                // txtCfgName only changes when ReadCfg gets through all its tags.
+                // txtCfgName is set by SaveCfg, and by ReadCfg once it gets through all its tags.
                 pWebClient.UploadFile("ftp://" + this.txtIPaddress.Text + "/dnpscfg.xml", this.txtCfgName.Text);
                 MessageBox.Show("Configuration file transfered");
             }
@@ -860,7 +860,7 @@ namespace melmeVio
                 symbolLoader = this.tcAds.CreateSymbolInfoLoader();
                 // Passing true walks the symbol list flat. The loop ends when NextSymbol returns
                 // null.
-                TcAdsSymbolInfo pTcAdsSymbolInfo = (TcAdsSymbolInfo)symbolLoader.GetFirstSymbol(true);
+                TcAdsSymbolInfo pTcAdsSymbolInfo = symbolLoader.GetFirstSymbol(true);
                 while (pTcAdsSymbolInfo != null)
                 {
                     if (pTcAdsSymbolInfo.ShortName.Contains(this.txtDNPMName.Text))

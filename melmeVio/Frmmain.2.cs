@@ -302,8 +302,8 @@ namespace melmeVio
                 tcAds.Connect(txtNetID.Text, int.Parse(txtPLCPortNo.Text));
                 symbolLoader = tcAds.CreateSymbolInfoLoader();
                 
-                bool _newTags = false;
-                for (var s = symbolLoader.GetFirstSymbol(true); s != null; s = (TcAdsSymbolInfo)s.NextSymbol)
+                bool tagExists = false;
+                for (var s = symbolLoader.GetFirstSymbol(true); s != null; s = s.NextSymbol)
                 {
                     
                     // An empty filter matches every symbol, because every string contains the
@@ -317,7 +317,7 @@ namespace melmeVio
                         {
                             // This is reset for every symbol; otherwise a match on an earlier
                             // symbol would stop later new symbols from being added.
-                            _newTags = false;
+                            tagExists = false;
                             foreach (DataRow r in TagTable.Rows)
                             {
                                 // Names are compared in lower case, so a symbol that differs from
@@ -333,11 +333,11 @@ namespace melmeVio
                                     r["Group"] = s.IndexGroup;
                                     r["GroupOffset"] = s.IndexOffset;
                                     r["Grouplen"] = s.Size;
-                                    _newTags = true;
+                                    tagExists = true;
                                     break;
                                 }
                             }
-                            if (!_newTags)
+                            if (!tagExists)
                             {
                                 // The value order must match the column order set in
                                 // InitDataTables: Active, TagName, TagComment, Type, Group,

@@ -13,12 +13,12 @@ namespace melmeVio
     public partial class Frmmain : System.Windows.Forms.Form
     {
         /// <summary>
-        /// This writes the whole form state to an XML file at pcfgFullPath. The order is
+        /// This writes the whole form state to an XML file at pCfgFullPath. The order is
         /// Controller, Slave1 to Slave7, Variations, Tags, DNPM, then one RTUn element per device,
         /// each followed by its mTagn blocks, all under the root velvatixDNP3Cfg.
         /// Returns false when writing failed.
         /// </summary>
-        bool SaveCfg(string pcfgFullPath)
+        bool SaveCfg(string pCfgFullPath)
         {
             XmlTextWriter tw = null;
             try
@@ -26,7 +26,7 @@ namespace melmeVio
                 // FileMode.Create replaces any existing file, so an earlier configuration at this
                 // path is truncated as soon as writing starts. Passing null as the encoding makes
                 // the writer use UTF-8.
-                tw = new XmlTextWriter(new FileStream(pcfgFullPath, FileMode.Create), null);
+                tw = new XmlTextWriter(new FileStream(pCfgFullPath, FileMode.Create), null);
 
                 tw.Formatting = System.Xml.Formatting.Indented;
                 tw.Indentation = 5;
@@ -425,7 +425,7 @@ namespace melmeVio
                 tw.Close();
                 // The path is shown as the current configuration only after the file has closed
                 // without an error.
-                txtCfgName.Text = pcfgFullPath;
+                txtCfgName.Text = pCfgFullPath;
                 return true;
             }
             catch (Exception ex)
