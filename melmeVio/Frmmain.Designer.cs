@@ -1178,9 +1178,9 @@ namespace melmeVio {
             // label144
             // 
             this.label144.AutoSize = true;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeSlaveTabs2To5();
+            this.InitializeSlaveTabs5To7AndDigitalVariations();
+            this.InitializeAnalogVariationsTagsMasterAboutAndMenu();
             }
 	}
 }

@@ -12,10 +12,10 @@ namespace melmeVio
     public partial class Frmmain : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Sets up the Slave6–7 tabs and variation combos; each variation Value matches its text's
-        /// leading number.
+        /// Sets up the rest of the Slave5 tab, the Slave6–7 tabs and the digital variation combos;
+        /// each variation Value matches its text's leading number.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeSlaveTabs5To7AndDigitalVariations()
         {
             Janus.Windows.EditControls.UIComboBoxItem uiComboBoxItem1 = new Janus.Windows.EditControls.UIComboBoxItem();
             Janus.Windows.EditControls.UIComboBoxItem uiComboBoxItem2 = new Janus.Windows.EditControls.UIComboBoxItem();

@@ -11,7 +11,7 @@ namespace melmeVio
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeSlaveTabs2To5()
         {
             Janus.Windows.EditControls.UIComboBoxItem qualifier28Item2 = new Janus.Windows.EditControls.UIComboBoxItem();
             Janus.Windows.EditControls.UIComboBoxItem qualifier17Item2 = new Janus.Windows.EditControls.UIComboBoxItem();

@@ -24,7 +24,7 @@ namespace melmeVio
     /// <summary>
     /// Combo item values carry the variation numbers; ends by resuming layout on every container.
     /// </summary>
-    private void InitializeComponentPart4() {
+    private void InitializeAnalogVariationsTagsMasterAboutAndMenu() {
    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frmmain));
    this.uiTabPage4.Controls.Add(this.label38);
    this.uiTabPage4.Controls.Add(this.label37);
