@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Jobs 6 and 10, reading the controller's symbols over ADS into the tag list and into an RTU's
+	/// Reading the controller's symbols over ADS into the tag list and into an RTU's
 	/// blocks; the controller is the stand-in's symbol file for the NetID.
 	/// </summary>
 	public class AdsTagTests : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Job 4, open a configuration (File > Open...): what SaveCfg writes, ReadCfg brings back, and
+	/// Opening a configuration (File > Open...): what SaveCfg writes, ReadCfg brings back, and
 	/// the rules ReadCfg applies to a file it did not write.
 	/// </summary>
 	public class ConfigFileTests : IDisposable

@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The filter editor's jobs (14–20) through its condition rows, with a GridEX bound to a
+	/// The filter editor's work through its condition rows, with a GridEX bound to a
 	/// DataSet (Orders and their Items) as the SourceControl, on a shown Form.
 	/// </summary>
 	public class FilterEditorJobTests : IDisposable
@@ -170,7 +170,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 14: the field menu
+		#region The field menu
 		[Fact]
 		public void FieldMenu_ListsFilterableFieldsByName_SortedOrNot_WithChildTablesAsSubmenus()
 		{
@@ -229,7 +229,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 15: condition rows
+		#region Condition rows
 		[Fact]
 		public void RightClick_OffersAddCondition_AndARowPicksFieldOperatorAndValue()
 		{
@@ -319,7 +319,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 16: apply
+		#region Apply
 		[Fact]
 		public void ApplyFilter_AndAutoApply_KeepOnlyMatchingRows_AndATableFilterComesBack()
 		{
@@ -373,7 +373,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 17: negate the root condition
+		#region Negate the root condition
 		[Fact]
 		public void NegateButton_TextAndTooltipFollowNegation_AndAClickInvertsTheRows()
 		{
@@ -401,7 +401,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 18: FilterCondition, Reload, GetCurrentCondition, FilterConditionChanged
+		#region FilterCondition, Reload, GetCurrentCondition, FilterConditionChanged
 		[Fact]
 		public void FilterCondition_IsAClone_ReloadRebuilds_CurrentConditionFollowsFocus_AndChangesAreTold()
 		{
@@ -433,7 +433,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 19: FetchFieldValues
+		#region FetchFieldValues
 		[Fact]
 		public void FetchFieldValues_HandlersValueListBecomesTheRowsValueList()
 		{
@@ -462,7 +462,7 @@ namespace Tests
 		}
 		#endregion
 
-		#region Job 20: the built-in text dialog
+		#region The built-in text dialog
 		string shownMessage;
 
 		/// <summary>

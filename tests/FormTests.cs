@@ -15,8 +15,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Frmmain's jobs through its own menu items: start (1), new (2), save (3), transfer (5),
-	/// add RTU (9) and exit (13).
+	/// Frmmain's work through its own menu items: start, new, save, transfer, add RTU and exit.
 	/// </summary>
 	public class FormTests : IDisposable
 	{

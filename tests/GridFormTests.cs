@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The tag and device grids of Frmmain (jobs 8, 11, 12) as InitDataTables and the designer set
-	/// them up, and the tag grid's filter editor (job 7).
+	/// The tag and device grids of Frmmain as InitDataTables and the designer set them up, and the
+	/// tag grid's filter editor.
 	/// </summary>
 	public class GridFormTests : IDisposable
 	{
